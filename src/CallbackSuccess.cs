@@ -1,0 +1,2 @@
+/// <summary>Callback after an operation is done.</summary>
+public delegate void CallbackSuccess();

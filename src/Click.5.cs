@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class Click : MonoBehaviour
+{
+	/// <summary>
+	/// The body is empty, so this component draws nothing.
+	/// </summary>
+	private void OnGUI() {
+	}
+}
