@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class Click : MonoBehaviour
+public partial class Click : MonoBehaviour
 {
 	/// <summary>
 	/// The body is empty, so this component draws nothing.

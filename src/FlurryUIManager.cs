@@ -64,6 +64,7 @@ public class FlurryUIManager : MonoBehaviour
 
 	public static void BuyScreen()
 	{
+		FlurryAndroid.logEvent ("BuyScreen", false);
 	}
 
 	void OnDestroy ()
