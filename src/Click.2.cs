@@ -2222,6 +2222,9 @@ public partial class Click : MonoBehaviour {
 						}
 						
 						Award a = SelectedLoto.GetComponent<Award>();
+						// The prize that the last Get_Bonus hid shows on the picked card.
+						a.Text_Award.renderer.enabled = true;
+						a.award.renderer.enabled = true;
 						
 						int Random_loto;
 						
@@ -2714,8 +2717,8 @@ public partial class Click : MonoBehaviour {
 					else if(hit.collider.tag == "Get_Bonus")
 					{
 						// Collecting the prize moves the lottery popup out of view and resets
-						// every card's colour, scale, position and hidden prize, ready for the
-						// next round.
+						// every card's colour, scale, position, hidden prize and collider, ready
+						// for the next round.
 						Loto_Background.transform.position = new Vector3(500, 500, 0);
 						foreach(GameObject Loto_Game_Button in GameObject.FindGameObjectsWithTag("Loto_Game_Button")) 
 						{
@@ -2725,6 +2728,7 @@ public partial class Click : MonoBehaviour {
 							Loto_Game_Button.transform.localPosition = Loto_Game_Button.GetComponent<Award>().startPos;
 							Loto_Game_Button.GetComponent<Award>().Text_Award.renderer.enabled = false;
 							Loto_Game_Button.GetComponent<Award>().award.GetComponent<SpriteRenderer>().renderer.enabled = false;
+							Loto_Game_Button.collider.enabled = true;
 						}
 					}
 					else if(hit.collider.gameObject == Language_Background)
