@@ -631,15 +631,16 @@ public class Game_Statistic : MonoBehaviour {		//статистика игрок
 			}
 			
 			// The countdown text is refreshed only while panel 8 is open. The nested checks
-			// zero-pad the minutes and seconds, so 1 h 5 m 7 s shows as "1:05:07".
+			// zero-pad the minutes and seconds, so 1 h 5 m 7 s shows as "1:05:07". The seconds
+			// show rounded, so they are padded below 9.5.
 			if(CL.Selected_Panel == 8 && Bonus_loto_active == 0) {
 				CL.Text_Time.GetComponent<TextMesh>().text = "" + need_loto_hour + ":" + need_loto_min + ":" + need_loto_sec.ToString ("N",nfi_0);
-				if(need_loto_sec <= 9) {
+				if(need_loto_sec < 9.5f) {
 					CL.Text_Time.GetComponent<TextMesh>().text = "" + need_loto_hour + ":" + need_loto_min + ":0" + need_loto_sec.ToString ("N",nfi_0);
 				}
 				if(need_loto_min <= 9) {
 					CL.Text_Time.GetComponent<TextMesh>().text = "" + need_loto_hour + ":" + "0" + need_loto_min + ":" + need_loto_sec.ToString ("N",nfi_0);
-					if(need_loto_sec <= 9) {
+					if(need_loto_sec < 9.5f) {
 						CL.Text_Time.GetComponent<TextMesh>().text = "" + need_loto_hour + ":" + "0" + need_loto_min + ":" + "0" + need_loto_sec.ToString ("N",nfi_0);
 					}
 				}
