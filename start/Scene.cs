@@ -197,6 +197,12 @@ internal static class Scene
 		}
 		checkAch.Achievements = badges;
 		click.Selected_Panel = 0;
+		click.Text_Build = Engine.Find("Icon_Build");
+		click.Text_Store = Engine.Find("Icon_Store");
+		click.Text_Stats = Engine.Find("Icon_Stats");
+		click.Text_Research = Engine.Find("Icon_Research");
+		click.Text_Real = Engine.Find("Icon_Real");
+		click.Text_Menu = Engine.Find("Icon_Menu");
 		click.Text = menuItems;
 		click.Panel_Build_In = Join(builds, infos);
 		click.Panel_Store_In = upgrades;
