@@ -77,12 +77,13 @@ internal static class Scene
 		}
 		upgrades[27] = Item("Converter", storeList, "Upgrade");
 
-		// Research cards, each on a row of its own, since they slide along x as they rise.
+		// Research cards, each on a row of its own, since they slide along x as they rise: from the
+		// first slot (x -2.2) to -7.8, -13.44 and -18.85, so that a slide ends within its second.
 		GameObject[] blocks = new GameObject[24];
 		for (int n = 1; n <= 24; n++)
 		{
 			GameObject card = Item("Weapon_" + n, researchList, "ResearchList");
-			card.transform.position = new Vector3(card.transform.position.x, 10 + 2 * n, 0);
+			card.transform.position = new Vector3(-2.2f, 10 + 2 * n, 0);
 			Research r = card.AddComponent<Research>();
 			r.Cost_2 = 100 * n;
 			r.Cost_3 = 500 * n;
@@ -100,8 +101,10 @@ internal static class Scene
 			r.Text_Maximum = Blank("Text_Maximum_" + n, card.transform);
 			r.Weapon = builds[n - 1].GetComponent<Build>().Image;
 			// The block lies over the card, so a tap reaches the card only while the block is off.
+			// The first card waits for no other, so its block starts off.
 			r.Block = blocks[n - 1] = Item("Block_" + n, card.transform, "Block_Research");
 			r.Block.transform.position = card.transform.position + new Vector3(0, 0, -1);
+			r.Block.SetActive(n > 1);
 			r.Text_Block = Say(Blank("Text_Block_" + n, card.transform), "Research the previous weapon to level ", "Изучите предыдущее оружие до уровня ");
 			if (n > 1) r.Check_Research = researches[n - 2];
 			builds[n - 1].GetComponent<Build>().Weapon_Research = researches[n - 1] = card;
