@@ -4,7 +4,7 @@ using Xunit;
 
 public class ShopTests
 {
-	static Color red = new Color(1f, 0.15f, 0.15f);
+	static readonly Color red = new Color(1f, 0.15f, 0.15f);
 
 	// A tap, then the half second that the tapped object's animation holds the next tap back.
 	static void Tap(Player player, string name)
