@@ -84,7 +84,7 @@ public class TestSave : MonoBehaviour , OnStateLoadedListener {
 
 
 			numberFloat = (int)System.BitConverter.ToSingle(data, 0);
-			numberFloat = (int)System.BitConverter.ToSingle(data, 1);
+			numberFloat = (int)System.BitConverter.ToSingle(data, 0);
 			textTest.GetComponent<TextMesh>().text = "" + numberFloat;
 			
 		}
