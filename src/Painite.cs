@@ -56,6 +56,12 @@ public class Painite : MonoBehaviour {
 		Game_Statistic.GiveFreePainite =  ObscuredPrefs.GetInt("GiveFreePainite", 0);
 	}
 	
+	void OnDestroy () {
+		// The events are static: a reloaded scene would otherwise call this destroyed one first.
+		Unibiller.onBillerReady -= onInitialised;
+		Unibiller.onPurchaseComplete -= onPurchaseCompleted;
+	}
+	
 	void Start () {
 		GetComponent<Game_Statistic>().Save();
 		
