@@ -6,12 +6,13 @@ using System.Threading;
 using UnityEngine;
 
 // The start program does the engine's part: it builds a level, runs its frames in real time and takes
-// typed commands. After each command it prints the texts that changed, the URLs opened and a quit.
+// typed commands. After each command it prints the texts that changed, the URLs opened, the Google Play
+// screens shown and a quit.
 //   dotnet run --project start -- [LEVEL] [--data FOLDER] [--gift URL]
 internal static class Program
 {
 	static readonly Dictionary<TextMesh, string> shown = new Dictionary<TextMesh, string>();
-	static int urlsShown;
+	static int urlsShown, screensShown;
 
 	static int Main(string[] args)
 	{
@@ -77,10 +78,13 @@ internal static class Program
 			string before;
 			if (t == null || shown.TryGetValue(t, out before) && before == t.text) continue;
 			shown[t] = t.text;
-			if (print) Console.WriteLine(go.name + ": " + t.text);
+			// A level that loads anew brings blank texts, which show nothing.
+			if (print && (before != null || t.text != "")) Console.WriteLine(go.name + ": " + t.text);
 		}
 		for (; urlsShown < Application.openedURLs.Count; urlsShown++)
 			if (print) Console.WriteLine("url: " + Application.openedURLs[urlsShown]);
+		for (; screensShown < GooglePlayGames.PlayGamesPlatform.ShownUI.Count; screensShown++)
+			if (print) Console.WriteLine("shown: " + GooglePlayGames.PlayGamesPlatform.ShownUI[screensShown]);
 		if (Engine.quit) Console.WriteLine("quit");
 	}
 }
