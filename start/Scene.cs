@@ -197,6 +197,9 @@ internal static class Scene
 		}
 		checkAch.Achievements = badges;
 		click.Selected_Panel = 0;
+		// The tab labels, which the code knows as Text_Build etc. and compares by their Icon_ names.
+		foreach (string tab in new[] { "Build", "Store", "Stats", "Research", "Real", "Menu" })
+			typeof(Click).GetField("Text_" + tab).SetValue(click, Engine.Find("Icon_" + tab));
 		click.Text = menuItems;
 		click.Panel_Build_In = Join(builds, infos);
 		click.Panel_Store_In = upgrades;
