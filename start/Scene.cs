@@ -135,7 +135,8 @@ internal static class Scene
 
 		string[] stats = { "Text_Time_in_Game", "Text_User_Total_Score", "Text_User_Total_Combo", "Text_Building_Own", "Text_Purchase_Upgrade",
 			"Text_Crystals_Purchased", "Text_Max_Combo", "Text_Money", "Text_Crystal", "Text_DarkCrystal" };
-		GameObject[] statsItems = Array.ConvertAll(stats, name => Blank(name, statsList));
+		// Each line of the statistics sits on a frame that the list scrolls by.
+		GameObject[] statsItems = Array.ConvertAll(stats, name => Item(name, statsList, "Panel_Ramka"));
 
 		// What the player taps outside the lists: the coin, the tab labels, the popups and their buttons.
 		GameObject coin = Tappable("Button", null);
