@@ -198,6 +198,8 @@ internal static class Scene
 		checkAch.Achievements = badges;
 		click.Selected_Panel = 0;
 		click.Text = menuItems;
+		foreach (string tab in new[] { "Build", "Store", "Stats", "Menu", "Research", "Real" })
+			typeof(Click).GetField("Text_" + tab).SetValue(click, Engine.Find("Icon_" + tab));
 		click.Panel_Build_In = Join(builds, infos);
 		click.Panel_Store_In = upgrades;
 		click.Panel_Research_In = Join(researches, blocks);
