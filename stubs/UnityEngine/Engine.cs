@@ -80,13 +80,13 @@ namespace UnityEngine
 			ReadInput();
 			Action[] actions = posted.ToArray();
 			posted.Clear();
+			foreach (MonoBehaviour mb in Behaviours())
+				if (!mb.started) { mb.started = true; Send(mb, "Start"); }
 			foreach (Action a in actions)
 			{
 				try { a(); }
 				catch (Exception e) { Debug.LogException(e); }
 			}
-			foreach (MonoBehaviour mb in Behaviours())
-				if (!mb.started) { mb.started = true; Send(mb, "Start"); }
 			Broadcast("Update");
 			Broadcast("FixedUpdate");
 			foreach (Invocation inv in invokes.ToArray())
