@@ -6,12 +6,13 @@ using System.Threading;
 using UnityEngine;
 
 // The start program does the engine's part: it builds a level, runs its frames in real time and takes
-// typed commands. After each command it prints the texts that changed, the URLs opened and a quit.
+// typed commands. After each command it prints the texts and GUI labels that changed, the URLs opened and a quit.
 //   dotnet run --project start -- [LEVEL] [--data FOLDER] [--gift URL]
 internal static class Program
 {
 	static readonly Dictionary<TextMesh, string> shown = new Dictionary<TextMesh, string>();
 	static int urlsShown;
+	static string labelsShown;
 
 	static int Main(string[] args)
 	{
@@ -68,7 +69,7 @@ internal static class Program
 		if (!found) Console.WriteLine("no object or button named " + words[1]);
 	}
 
-	// Prints the texts that changed since the last report (or only notes them the first time).
+	// Prints the texts and labels that changed since the last report (or only notes them the first time).
 	static void Report(bool print)
 	{
 		foreach (GameObject go in Engine.Objects)
@@ -79,6 +80,9 @@ internal static class Program
 			shown[t] = t.text;
 			if (print) Console.WriteLine(go.name + ": " + t.text);
 		}
+		string labels = string.Join("\n", GUI.labels.ConvertAll(l => "label: " + l));
+		if (print && labels != labelsShown && labels != "") Console.WriteLine(labels);
+		labelsShown = labels;
 		for (; urlsShown < Application.openedURLs.Count; urlsShown++)
 			if (print) Console.WriteLine("url: " + Application.openedURLs[urlsShown]);
 		if (Engine.quit) Console.WriteLine("quit");
