@@ -6,13 +6,14 @@ using System.Threading;
 using UnityEngine;
 
 // The start program does the engine's part: it builds a level, runs its frames in real time and takes
-// typed commands. After each command it prints the texts that changed, the URLs opened, the Google Play
-// screens shown and a quit.
+// typed commands. After each command it prints the texts and GUI labels that changed, the URLs opened,
+// the Google Play screens shown and a quit.
 //   dotnet run --project start -- [LEVEL] [--data FOLDER] [--gift URL]
 internal static class Program
 {
 	static readonly Dictionary<TextMesh, string> shown = new Dictionary<TextMesh, string>();
 	static int urlsShown, screensShown;
+	static string labelsShown;
 
 	static int Main(string[] args)
 	{
@@ -69,7 +70,7 @@ internal static class Program
 		if (!found) Console.WriteLine("no object or button named " + words[1]);
 	}
 
-	// Prints the texts that changed since the last report (or only notes them the first time).
+	// Prints the texts and labels that changed since the last report (or only notes them the first time).
 	static void Report(bool print)
 	{
 		foreach (GameObject go in Engine.Objects)
@@ -81,6 +82,9 @@ internal static class Program
 			// A level that loads anew brings blank texts, which show nothing.
 			if (print && (before != null || t.text != "")) Console.WriteLine(go.name + ": " + t.text);
 		}
+		string labels = string.Join("\n", GUI.labels.ConvertAll(l => "label: " + l));
+		if (print && labels != labelsShown && labels != "") Console.WriteLine(labels);
+		labelsShown = labels;
 		for (; urlsShown < Application.openedURLs.Count; urlsShown++)
 			if (print) Console.WriteLine("url: " + Application.openedURLs[urlsShown]);
 		for (; screensShown < GooglePlayGames.PlayGamesPlatform.ShownUI.Count; screensShown++)
