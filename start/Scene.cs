@@ -188,8 +188,10 @@ internal static class Scene
 			if (u.GetComponent<Upgrade>() != null) u.GetComponent<Upgrade>().MainCamera = cam;
 		foreach (GameObject r in researches) r.GetComponent<Research>().MainCamera = cam;
 
-		gs.Build_Massiv = click.Build_Massiv = builds;
-		gs.Build_Crystal_Massiv = builds[10..20];
+		click.Build_Massiv = builds;
+		// Weapons 1-14 yield gold, 15-24 crystals (the info popup's currency icon, Click.2.cs).
+		gs.Build_Massiv = builds[..14];
+		gs.Build_Crystal_Massiv = builds[14..];
 		for (int n = 1; n <= 24; n++)
 		{
 			typeof(Game_Statistic).GetField("Build_" + n).SetValue(gs, builds[n - 1]);
