@@ -78,6 +78,9 @@ namespace UnityEngine
 			now += dt;
 			Time.deltaTime = dt * Time.timeScale;
 			ReadInput();
+			// Scripts start before any service answers, as a loaded scene's do before its first frame.
+			foreach (MonoBehaviour mb in Behaviours())
+				if (!mb.started) { mb.started = true; Send(mb, "Start"); }
 			Action[] actions = posted.ToArray();
 			posted.Clear();
 			foreach (Action a in actions)
@@ -85,8 +88,6 @@ namespace UnityEngine
 				try { a(); }
 				catch (Exception e) { Debug.LogException(e); }
 			}
-			foreach (MonoBehaviour mb in Behaviours())
-				if (!mb.started) { mb.started = true; Send(mb, "Start"); }
 			Broadcast("Update");
 			Broadcast("FixedUpdate");
 			foreach (Invocation inv in invokes.ToArray())
