@@ -10,7 +10,7 @@ public partial class Click : MonoBehaviour {
 		// Passive combo bonus. While the combo counter is in a band, each frame adds a fraction of
 		// the per-second gold income, scaled by Time.deltaTime so the rate does not depend on
 		// frame rate. The bands are 50–99 at 0.5x, 100–199 at 0.75x, 200–449 at 1x, 450–899 at
-		// 1.5x and above 900 at 2x. For example, with Gold_Growt_Sec = 1000 and a combo of 120,
+		// 1.5x and 900 up at 2x. For example, with Gold_Growt_Sec = 1000 and a combo of 120,
 		// one second of frames adds about 750 gold.
 		if (speed_click_value >= 50 && speed_click_value < 100)
 		{
@@ -68,7 +68,7 @@ public partial class Click : MonoBehaviour {
 				TBVC.text = "" + Bonus_Add_Crys.ToString("N", nfi_0);
 			}
 		}
-		else if(speed_click_value > 900)
+		else if(speed_click_value >= 900)
 		{
 			Game_Statistic.Value_Gold += Game_Statistic.Gold_Growt_Sec * 2 * Time.deltaTime;	
 			Bonus_Add += Game_Statistic.Gold_Growt_Sec * 2 * Time.deltaTime;	
