@@ -78,6 +78,8 @@ namespace UnityEngine
 			now += dt;
 			Time.deltaTime = dt * Time.timeScale;
 			ReadInput();
+			// Scripts start before the service answers posted until now, as a loaded scene's do
+			// before its first frame; answers posted during Start wait for the next frame.
 			Action[] actions = posted.ToArray();
 			posted.Clear();
 			foreach (MonoBehaviour mb in Behaviours())
