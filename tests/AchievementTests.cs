@@ -11,29 +11,12 @@ public class AchievementTests
 		for (int i = 0; i < times; i++) player.Tap("Button");
 	}
 
-	// Play.Start does not renew the stand-in's readonly records, so each run clears what it reads.
-	static Player Start(int level = 1)
-	{
-		Player player = Play.Start(null, level);
-		Forget();
-		return player;
-	}
-
-	static void Forget()
-	{
-		PlayGamesPlatform.Progress.Clear();
-		PlayGamesPlatform.Steps.Clear();
-		PlayGamesPlatform.Scores.Clear();
-		PlayGamesPlatform.ShownUI.Clear();
-		PlayGamesPlatform.Slots.Clear();
-	}
-
 	static Color Tint(string name) { return Engine.Find(name).GetComponent<SpriteRenderer>().color; }
 
 	[Fact]
 	public void A_goal_met_unlocks_its_badge_once_and_it_stays_unlocked_after_a_restart()
 	{
-		Player player = Start();
+		Player player = Play.Start();
 		TapCoin(player, 12);
 		player.Wait(2.5f);
 		Assert.Equal(100.0, PlayGamesPlatform.Progress["ACHIEVEMENT_ID_BRONZE_COINS"]);
@@ -58,7 +41,6 @@ public class AchievementTests
 		// A best combo of 500 meets badge 80, a stepped one.
 		ObscuredPrefs.SetInt("Max_Combo", 500);
 		player = Play.Restart();
-		Forget();
 		Assert.True(Game_Statistic.Value_Gold >= 10);
 		Assert.Equal(Color.white, Tint("Ach_0"));
 		player.Wait(2.5f);
@@ -71,7 +53,7 @@ public class AchievementTests
 	[Fact]
 	public void Google_Play_signs_in_after_three_seconds_and_its_menu_entry_resends_the_goals_met()
 	{
-		Player player = Start();
+		Player player = Play.Start();
 		TapCoin(player, 12);
 		player.Wait(2.3f);
 		Assert.False(Social.localUser.authenticated);
@@ -91,7 +73,7 @@ public class AchievementTests
 	[Fact]
 	public void Tournament_starts_the_game_again_from_zero_and_opens_the_leaderboard()
 	{
-		Player player = Start();
+		Player player = Play.Start();
 		TapCoin(player, 120);
 		player.Tap("Icon_Build");
 		player.Tap("Build_1");
@@ -127,7 +109,7 @@ public class AchievementTests
 	[Fact]
 	public void The_cloud_save_screen_loads_back_the_counter_it_saved()
 	{
-		Player player = Start(2);
+		Player player = Play.Start(null, 2);
 		player.Wait(2.5f);
 		Assert.True(player.Tap("Save"));
 		float saved = BitConverter.ToSingle(PlayGamesPlatform.Slots[0], 0);

@@ -20,15 +20,7 @@ public class EarningTests
 		ObscuredPrefs.SetInt("Active_Multi", 0);
 		save();
 		ObscuredPrefs.Save();
-		return Fresh(Play.Start(data));
-	}
-
-	// Play.Start zeroes the game's statics, and TypeInitializer.Invoke does not run an initializer
-	// a second time, so the autosave interval (6 s, Game_Statistic.cs:39) is put back here.
-	static Player Fresh(Player player)
-	{
-		Game_Statistic.Default_Timer_Save = 6;
-		return player;
+		return Play.Start(data);
 	}
 
 	static bool Hittable(string name) { return Engine.Find(name).GetComponent<Collider>().enabled; }
@@ -149,7 +141,7 @@ public class EarningTests
 		Assert.Equal("1d 0h 0m ", Player.Text("Text_Time_in_Game"));
 
 		ObscuredPrefs.SetString("Language", "Rus");
-		player = Fresh(Play.Restart());
+		player = Play.Restart();
 		player.Tap("Icon_Stats");
 		player.Wait(0.5f);
 		Assert.Equal("1д 0ч 0м ", Player.Text("Text_Time_in_Game"));
@@ -159,7 +151,7 @@ public class EarningTests
 	[Fact]
 	public void TheGameSavesEverySixSecondsAndOnAPurchaseAndASecondRunGoesOn()
 	{
-		Player player = Fresh(Play.Start());
+		Player player = Play.Start();
 		Assert.Equal(1, AdBuddizBinding.CacheRequests);
 		for (int i = 0; i < 10; i++) player.Tap("Button");
 		Assert.Equal("0", ObscuredPrefs.GetString("Value_Gold", null));
@@ -178,7 +170,7 @@ public class EarningTests
 		string[] shown = { Player.Text("Text_Value_Gold"), Player.Text("Text_Value_Combo"), Player.Text("Text_User_Click") };
 		Assert.Equal(new[] { "45", "2", "60" }, shown);
 
-		player = Fresh(Play.Restart());
+		player = Play.Restart();
 		Assert.Equal(shown, new[] { Player.Text("Text_Value_Gold"), Player.Text("Text_Value_Combo"), Player.Text("Text_User_Click") });
 		player.Tap("Icon_Build");
 		Assert.Equal("(1) Weapon 1", Player.Text("Text_Name_1"));
@@ -195,7 +187,7 @@ public class EarningTests
 		PlayerPrefs.SetInt("User_Click", 42);
 		PlayerPrefs.SetFloat("Level_Build_2", 2);
 		PlayerPrefs.Save();
-		Player player = Fresh(Play.Start(data));
+		Player player = Play.Start(data);
 		Assert.Equal("500", Player.Text("Text_Value_Gold"));
 		Assert.Equal("30", Player.Text("Text_Value_Combo"));
 		Assert.Equal("42", Player.Text("Text_User_Click"));

@@ -1,5 +1,8 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.IO;
+using System.Runtime.CompilerServices;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -17,11 +20,11 @@ internal static class Play
 
 	internal static Player Start(string data = null, int level = 1)
 	{
+		Engine.Reset(data ?? Directory.CreateTempSubdirectory("game-test-").FullName);
 		foreach (Type t in typeof(Click).Assembly.GetTypes()) Reset(t);
 		foreach (Type t in services) Reset(t);
 		UnityEngine.Random.source = new System.Random(1);
 		Screen.sleepTimeout = SleepTimeout.SystemSetting;
-		Engine.Reset(data ?? Directory.CreateTempSubdirectory("game-test-").FullName);
 		Scene.Register();
 		Engine.LoadLevel(level);
 		Player player = new Player(0.02f);
@@ -38,11 +41,21 @@ internal static class Play
 
 	internal static T Script<T>(string name) where T : Component { return Engine.Find(name).GetComponent<T>(); }
 
+	// A type initialiser runs once a process: the values it gave are kept at the first start and put
+	// back at each later one, and the collections it made are emptied.
+	static readonly Dictionary<FieldInfo, object> initial = new Dictionary<FieldInfo, object>();
+
 	static void Reset(Type t)
 	{
 		if (t.ContainsGenericParameters) return;
+		RuntimeHelpers.RunClassConstructor(t.TypeHandle);
 		foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-			if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-		t.TypeInitializer?.Invoke(null, null);
+		{
+			if (f.IsLiteral) continue;
+			object value = f.GetValue(null);
+			if (f.IsInitOnly) { (value as IList)?.Clear(); (value as IDictionary)?.Clear(); continue; }
+			if (!initial.ContainsKey(f)) initial[f] = value;
+			f.SetValue(null, initial[f]);
+		}
 	}
 }
