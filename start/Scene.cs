@@ -197,6 +197,8 @@ internal static class Scene
 		}
 		checkAch.Achievements = badges;
 		click.Selected_Panel = 0;
+		foreach (string tab in new[] { "Build", "Store", "Stats", "Menu", "Research", "Real" })
+			typeof(Click).GetField("Text_" + tab).SetValue(click, Engine.Find("Icon_" + tab));
 		click.Text = menuItems;
 		click.Panel_Build_In = Join(builds, infos);
 		click.Panel_Store_In = upgrades;
