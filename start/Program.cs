@@ -6,12 +6,13 @@ using System.Threading;
 using UnityEngine;
 
 // The start program does the engine's part: it builds a level, runs its frames in real time and takes
-// typed commands. After each command it prints the texts that changed, the URLs opened and a quit.
+// typed commands. After each command it prints the texts that changed, the URLs opened, the purchases
+// asked of the store and a quit.
 //   dotnet run --project start -- [LEVEL] [--data FOLDER] [--gift URL]
 internal static class Program
 {
 	static readonly Dictionary<TextMesh, string> shown = new Dictionary<TextMesh, string>();
-	static int urlsShown;
+	static int urlsShown, purchasesShown;
 
 	static int Main(string[] args)
 	{
@@ -81,6 +82,8 @@ internal static class Program
 		}
 		for (; urlsShown < Application.openedURLs.Count; urlsShown++)
 			if (print) Console.WriteLine("url: " + Application.openedURLs[urlsShown]);
+		for (; purchasesShown < Unibiller.PurchaseRequests.Count; purchasesShown++)
+			if (print) Console.WriteLine("purchase: " + Unibiller.PurchaseRequests[purchasesShown]);
 		if (Engine.quit) Console.WriteLine("quit");
 	}
 }
