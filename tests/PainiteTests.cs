@@ -42,15 +42,16 @@ public class PainiteTests
 	static Color Tint(string name) { return Engine.Find(name).GetComponent<SpriteRenderer>().color; }
 	static void Minutes(float minutes) { new Player(5f).Wait(minutes * 60); }
 
-	// Two fingers on the coin in the same frame; the count of clicks shows how many were taken.
-	static string TwoFingers(Player player)
+	// Two fingers on the coin in the same frame: how many of them the count of clicks took.
+	static int TwoFingers(Player player)
 	{
+		int before = int.Parse(Player.Text("Text_User_Click"));
 		Vector3 at = Engine.Find("Button").transform.position;
 		Engine.Press(at, at);
 		player.Frame();
 		Engine.Release();
 		player.Frame();
-		return Player.Text("Text_User_Click");
+		return int.Parse(Player.Text("Text_User_Click")) - before;
 	}
 
 	[Fact]
@@ -73,7 +74,7 @@ public class PainiteTests
 		}
 		Assert.Equal("0", Player.Text("Text_Painite"));
 		Assert.Equal("0.2", Player.Text("Text_Income"));
-		Assert.Equal("17", TwoFingers(player));
+		Assert.Equal(2, TwoFingers(player));
 		Assert.Equal(2, (int)Game_Statistic.double_combo_point);
 		Assert.Equal(0.6f, (float)Game_Statistic.time_speed);
 
@@ -95,7 +96,7 @@ public class PainiteTests
 			Assert.False(On(b[3]));
 		}
 		Assert.Equal("0.1", Player.Text("Text_Income"));
-		Assert.Equal("18", TwoFingers(player));
+		Assert.Equal(1, TwoFingers(player));
 		Assert.Equal(new[] { 1, 0, 0 }, new[] { ObscuredPrefs.GetInt("Active_Multi", 2), ObscuredPrefs.GetInt("Active_Time", 1), ObscuredPrefs.GetInt("Active_Combo", 1) });
 		Assert.Equal("1", ObscuredPrefs.GetString("Donate_Growt", "2"));
 		Assert.Empty(Debug.messages);
@@ -139,7 +140,7 @@ public class PainiteTests
 			Assert.True(On(b[3]) && On("Text_Activated_" + b[2] + "_Forever"));
 			Assert.False(On("Buy_" + b[2] + "_Button") || On("Buy_" + b[2] + "_Button_Forever"));
 		}
-		Assert.Equal("2", TwoFingers(player));
+		Assert.Equal(2, TwoFingers(player));
 		Assert.Empty(Debug.messages);
 	}
 
