@@ -7,12 +7,12 @@ using UnityEngine;
 
 // The start program does the engine's part: it builds a level, runs its frames in real time and takes
 // typed commands. After each command it prints the texts and GUI labels that changed, the URLs opened,
-// the Google Play screens shown and a quit.
+// the Google Play screens shown, the purchases asked of the store and a quit.
 //   dotnet run --project start -- [LEVEL] [--data FOLDER] [--gift URL]
 internal static class Program
 {
 	static readonly Dictionary<TextMesh, string> shown = new Dictionary<TextMesh, string>();
-	static int urlsShown, screensShown;
+	static int urlsShown, screensShown, purchasesShown;
 	static string labelsShown;
 
 	static int Main(string[] args)
@@ -89,6 +89,8 @@ internal static class Program
 			if (print) Console.WriteLine("url: " + Application.openedURLs[urlsShown]);
 		for (; screensShown < GooglePlayGames.PlayGamesPlatform.ShownUI.Count; screensShown++)
 			if (print) Console.WriteLine("shown: " + GooglePlayGames.PlayGamesPlatform.ShownUI[screensShown]);
+		for (; purchasesShown < Unibiller.PurchaseRequests.Count; purchasesShown++)
+			if (print) Console.WriteLine("purchase: " + Unibiller.PurchaseRequests[purchasesShown]);
 		if (Engine.quit) Console.WriteLine("quit");
 	}
 }
