@@ -85,6 +85,6 @@ namespace UnityEngine
 	public static class Time
 	{
 		public static float deltaTime { get; internal set; }
-		public static float timeScale { get; set; } = 1f;
+		public static float timeScale { get; internal set; } = 1f;
 	}
 }
