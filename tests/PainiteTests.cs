@@ -1,6 +1,4 @@
 using System;
-using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 using System.Text;
 using System.Text.Json;
@@ -18,25 +16,6 @@ public class PainiteTests
 		new[] { "Buy_Double_Growt", "Growt_Background", "Growt", "Active_Growt", "Text_Timer_Growt" },
 		new[] { "Buy_Time_Combo", "Double_Time_Background", "Time", "Active_Time_Combo", "Text_Timer_Timer_Combo" },
 		new[] { "Buy_Double_Combo", "Double_Combo_Background", "Combo", "Active_Combo", "Text_Timer_Combo" } };
-
-	// Play.Start cannot give static fields their initial values back (the runtime runs a type
-	// initialiser once only), so Painite's product ids are kept from before the first start.
-	static FieldInfo[] ids;
-	static object[] initialIds;
-
-	[ModuleInitializer]
-	internal static void KeepIds()
-	{
-		ids = Array.FindAll(typeof(Painite).GetFields(BindingFlags.Static | BindingFlags.NonPublic), f => f.FieldType == typeof(string));
-		initialIds = Array.ConvertAll(ids, f => f.GetValue(null));
-	}
-
-	static Player Start()
-	{
-		Player player = Play.Start();
-		for (int i = 0; i < ids.Length; i++) ids[i].SetValue(null, initialIds[i]);
-		return player;
-	}
 
 	static bool On(string name) { return Engine.Find(name).activeSelf; }
 	static Color Tint(string name) { return Engine.Find(name).GetComponent<SpriteRenderer>().color; }
@@ -57,7 +36,7 @@ public class PainiteTests
 	[Fact]
 	public void TimedBoostsBoughtFor20PainiteRunTheirMinutesThenTurnOff()
 	{
-		Player player = Start();
+		Player player = Play.Start();
 		Minutes(20.1f);	// the first launch's own boosts run out first
 		for (int i = 0; i < 15; i++) player.Tap("Button");
 		player.Tap("Icon_Build");
@@ -105,7 +84,7 @@ public class PainiteTests
 	[Fact]
 	public void ForeverBoostsAndTheAwakeScreenOutlastARestartAndTooLittlePainiteBuysNothing()
 	{
-		Player player = Start();
+		Player player = Play.Start();
 		Game_Statistic.Painite = 10;
 		player.Tap("Icon_Real");
 		player.Tap("Buy_Screen");
@@ -147,8 +126,7 @@ public class PainiteTests
 	[Fact]
 	public void PainitePacksShowTheStorePricesAndAskForTheirProductButStayUnpaid()
 	{
-		Unibiller.PurchaseRequests.Clear();
-		Player player = Start();
+		Player player = Play.Start();
 		player.Tap("Icon_Real");
 		player.Tap("More_Painite");
 		Assert.Equal("Info_On", Engine.Find("Painite_Buy_Background").GetComponent<Animation>().clip);
@@ -168,7 +146,7 @@ public class PainiteTests
 	[Fact]
 	public void AReceiptThatTheStoreKeyDoesNotSignCreditsNoPainite()
 	{
-		Player player = Start();
+		Player player = Play.Start();
 		player.Tap("Buy_Painite_6");
 		string json = "{\"orderId\":\"1\",\"productId\":\"com.elsarex.click.painite_14000\",\"purchaseState\":0}";
 		byte[] signature;
