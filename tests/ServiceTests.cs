@@ -47,9 +47,8 @@ public class ServiceTests
 		Assert.True(id > 0);
 		Assert.Equal(id, ObscuredPrefs.GetInt("ID_FLURRY", 0));
 		Assert.Equal("" + id, Player.Text("Text_Id_Flurry"));
-		// Play.Start clears the records before the last test's objects go, so the session is counted from the end.
+		Assert.Equal(new[] { "onStartSession(YOUR_FLURRY_API_KEY, true, true)", "logEvent(timed, true)" }, FlurryAndroid.Calls);
 		int n = FlurryAndroid.Calls.Count;
-		Assert.Equal(new[] { "onStartSession(YOUR_FLURRY_API_KEY, true, true)", "logEvent(timed, true)" }, FlurryAndroid.Calls.GetRange(n - 2, 2));
 
 		Game_Statistic.Painite = 150;
 		player.Tap("Icon_Real");
