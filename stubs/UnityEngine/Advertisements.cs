@@ -7,8 +7,6 @@ namespace UnityEngine.Advertisements
 	public static class Advertisement
 	{
 		internal static bool Initialized;
-		internal static string GameId;		// from Initialize
-		internal static bool TestMode;
 		internal static readonly List<string> Shown = new List<string>();	// zone of each Show
 		internal static ShowResult Result = ShowResult.Finished;
 
@@ -18,8 +16,6 @@ namespace UnityEngine.Advertisements
 		public static void Initialize(string appId, bool testMode)
 		{
 			Initialized = true;
-			GameId = appId;
-			TestMode = testMode;
 		}
 
 		public static bool isReady() { return Initialized; }

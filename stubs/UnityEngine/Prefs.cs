@@ -41,7 +41,6 @@ namespace UnityEngine
 		internal int GetInt(string key, int defaultValue) { string v = Get("i:", key); return v == null ? defaultValue : int.Parse(v, CultureInfo.InvariantCulture); }
 		internal float GetFloat(string key, float defaultValue) { string v = Get("f:", key); return v == null ? defaultValue : float.Parse(v, CultureInfo.InvariantCulture); }
 		internal string GetString(string key, string defaultValue) { return Get("s:", key) ?? defaultValue; }
-		internal bool HasKey(string key) { return Values.ContainsKey(key); }
 		internal void SetInt(string key, int value) { Values[key] = "i:" + value.ToString(CultureInfo.InvariantCulture); }
 		internal void SetFloat(string key, float value) { Values[key] = "f:" + value.ToString("R", CultureInfo.InvariantCulture); }
 		internal void SetString(string key, string value) { Values[key] = "s:" + value; }
