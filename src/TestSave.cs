@@ -84,7 +84,6 @@ public class TestSave : MonoBehaviour , OnStateLoadedListener {
 
 
 			numberFloat = (int)System.BitConverter.ToSingle(data, 0);
-			numberFloat = (int)System.BitConverter.ToSingle(data, 0);
 			textTest.GetComponent<TextMesh>().text = "" + numberFloat;
 			
 		}

@@ -11,10 +11,8 @@ public class AchievementTests
 		for (int i = 0; i < times; i++) player.Tap("Button");
 	}
 
-	static Color Tint(string name) { return Engine.Find(name).GetComponent<SpriteRenderer>().color; }
-
 	[Fact]
-	public void A_goal_met_unlocks_its_badge_once_and_it_stays_unlocked_after_a_restart()
+	public void AGoalMetUnlocksItsBadgeOnceAndItStaysUnlockedAfterARestart()
 	{
 		Player player = Play.Start();
 		TapCoin(player, 12);
@@ -22,8 +20,8 @@ public class AchievementTests
 		Assert.Equal(100.0, PlayGamesPlatform.Progress["ACHIEVEMENT_ID_BRONZE_COINS"]);
 		Assert.False(PlayGamesPlatform.Progress.ContainsKey("ACHIEVEMENT_ID_SILVER_COINS"));
 		Assert.Equal(0, ObscuredPrefs.GetInt("Achievement_0", 1));
-		Assert.Equal(Color.white, Tint("Ach_0"));
-		Assert.Equal(Color.gray, Tint("Ach_1"));
+		Assert.Equal(Color.white, Play.Tint("Ach_0"));
+		Assert.Equal(Color.gray, Play.Tint("Ach_1"));
 		Assert.Same(Engine.Find("Ach_0").GetComponent<SpriteRenderer>().sprite, Engine.Find("Achievement_Get").GetComponent<SpriteRenderer>().sprite);
 		Assert.Equal("Achievement", Engine.Find("Achiev_Anim").GetComponent<Animation>().clip);
 
@@ -42,16 +40,16 @@ public class AchievementTests
 		ObscuredPrefs.SetInt("Max_Combo", 500);
 		player = Play.Restart();
 		Assert.True(Game_Statistic.Value_Gold >= 10);
-		Assert.Equal(Color.white, Tint("Ach_0"));
+		Assert.Equal(Color.white, Play.Tint("Ach_0"));
 		player.Wait(2.5f);
 		Assert.Empty(PlayGamesPlatform.Progress);
 		Assert.Equal(1, PlayGamesPlatform.Steps["ACHIEVEMENT_ID_FIRST_COMBO"]);
-		Assert.Equal(Color.white, Tint("Ach_80"));
+		Assert.Equal(Color.white, Play.Tint("Ach_80"));
 		Assert.Empty(Debug.messages);
 	}
 
 	[Fact]
-	public void Google_Play_signs_in_after_three_seconds_and_its_menu_entry_resends_the_goals_met()
+	public void GooglePlaySignsInAfterThreeSecondsAndItsMenuEntryResendsTheGoalsMet()
 	{
 		Player player = Play.Start();
 		TapCoin(player, 12);
@@ -71,7 +69,7 @@ public class AchievementTests
 	}
 
 	[Fact]
-	public void Tournament_starts_the_game_again_from_zero_and_opens_the_leaderboard()
+	public void TournamentStartsTheGameAgainFromZeroAndOpensTheLeaderboard()
 	{
 		Player player = Play.Start();
 		TapCoin(player, 120);
@@ -82,7 +80,7 @@ public class AchievementTests
 		Assert.Equal("Info_On", Engine.Find("Mode_Background").GetComponent<Animation>().clip);
 		Assert.Empty(PlayGamesPlatform.Scores);
 		player.Wait(2);
-		Assert.Equal(Color.white, Tint("Ach_38"));
+		Assert.Equal(Color.white, Play.Tint("Ach_38"));
 		GameObject camera = Engine.Find("Main Camera");
 
 		player.Tap("Tournament");
@@ -92,11 +90,11 @@ public class AchievementTests
 		Assert.False(Engine.Find("Tournament").activeSelf);
 		Assert.Equal("0", Player.Text("Text_Value_Gold"));
 		Assert.Equal(0, Play.Script<Build>("Build_1").Level_Build);
-		Assert.Equal(Color.gray, Tint("Ach_38"));
+		Assert.Equal(Color.gray, Play.Tint("Ach_38"));
 		Assert.Equal("$0.99", Player.Text("Text_Cost_1"));
 
 		player.Wait(3.5f);
-		Assert.Equal(Color.white, Tint("Ach_159"));
+		Assert.Equal(Color.white, Play.Tint("Ach_159"));
 		player.Tap("Icon_Menu");
 		player.Tap("Leaderboard");
 		player.Wait(0.1f);
@@ -107,7 +105,7 @@ public class AchievementTests
 	}
 
 	[Fact]
-	public void The_cloud_save_screen_loads_back_the_counter_it_saved()
+	public void TheCloudSaveScreenLoadsBackTheCounterItSaved()
 	{
 		Player player = Play.Start(null, 2);
 		player.Wait(2.5f);

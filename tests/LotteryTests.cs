@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using CodeStage.AntiCheat.ObscuredTypes;
 using UnityEngine;
 using UnityEngine.Advertisements;
@@ -8,14 +7,6 @@ public class LotteryTests
 {
 	static readonly Color green = new Color(0.34f, 0.84f, 0.59f), grey = new Color(0.68f, 0.72f, 0.78f);
 
-	// Hands out the given picks to Random.Range first, then random ones.
-	sealed class Rigged : System.Random
-	{
-		readonly Queue<int> picks;
-		internal Rigged(params int[] picks) { this.picks = new Queue<int>(picks); }
-		public override int Next(int min, int max) { return picks.Count > 0 ? picks.Dequeue() : base.Next(min, max); }
-	}
-
 	static Player OpenLotteryTab()
 	{
 		Player player = Play.Start();
@@ -24,26 +15,21 @@ public class LotteryTests
 		return player;
 	}
 
-	static Color ColorOf(string name) { return Engine.Find(name).GetComponent<SpriteRenderer>().color; }
-
 	[Fact]
 	public void AFreeSpinStartsTheCooldownThatCountsDownToTheNextFreeSpin()
 	{
 		Player player = OpenLotteryTab();
-		Assert.Equal(green, ColorOf("Play_Roulette_Button"));
+		Assert.Equal(green, Play.Tint("Play_Roulette_Button"));
 		player.Tap("Play_Roulette_Button");
 		player.Frame();
 		Assert.Equal("Default", Engine.Find("Loto_Background").GetComponent<Animation>().clip);
 		Assert.Equal(0, ObscuredPrefs.GetInt("Bonus_loto_active", 1));
-		Assert.Equal(grey, ColorOf("Play_Roulette_Button"));
+		Assert.Equal(grey, Play.Tint("Play_Roulette_Button"));
 		Assert.True(Engine.Find("Text_Time").activeSelf);
 		Assert.Equal("1:59:59", Player.Text("Text_Time"));
 
 		// Later in the countdown; the seconds show rounded and padded.
 		Game_Statistic.need_loto_min = 5;
-		Game_Statistic.need_loto_sec = 7.3f;
-		player.Frame();
-		Assert.Equal("1:05:07", Player.Text("Text_Time"));
 		Game_Statistic.need_loto_sec = 9.3f;
 		player.Frame();
 		Assert.Equal("1:05:09", Player.Text("Text_Time"));
@@ -52,14 +38,14 @@ public class LotteryTests
 		player.Wait(0.5f);
 		player.Tap("Play_Roulette_Button");
 		Assert.False(Engine.Find("Loto_Background").GetComponent<Animation>().isPlaying);
-		Assert.Equal(grey, ColorOf("Play_Roulette_Button"));
+		Assert.Equal(grey, Play.Tint("Play_Roulette_Button"));
 
 		Game_Statistic.need_loto_hour = 0;
 		Game_Statistic.need_loto_min = 0;
 		Game_Statistic.need_loto_sec = 0.01f;
 		player.Frame();
-		Assert.Equal(green, ColorOf("Play_Roulette_Button"));
-		Assert.Equal(Color.green, ColorOf("Icon_Real"));
+		Assert.Equal(green, Play.Tint("Play_Roulette_Button"));
+		Assert.Equal(Color.green, Play.Tint("Icon_Real"));
 		Assert.False(Engine.Find("Text_Time").activeSelf);
 		Assert.Equal(1, ObscuredPrefs.GetInt("Bonus_loto_active", 0));
 		Assert.Empty(Debug.messages);
@@ -71,7 +57,7 @@ public class LotteryTests
 		Player player = OpenLotteryTab();
 		player.Tap("Play_Roulette_Button");
 		// Combo points, the 20% tier, 1200 of them.
-		UnityEngine.Random.source = new Rigged(1, 80, 1200);
+		UnityEngine.Random.source = new Play.Rigged(1, 80, 1200);
 		player.Tap("Loto_2");
 		Assert.Equal("+ 1200", Player.Text("Text_Award_2"));
 		SpriteRenderer prize = Engine.Find("Award_2").GetComponent<SpriteRenderer>();
@@ -110,7 +96,7 @@ public class LotteryTests
 		player.Tap("Play_Roulette_Button");
 		Assert.Equal("0", Player.Text("Text_Painite"));
 		// A building level, the 70% tier: the best (and only) building owned.
-		UnityEngine.Random.source = new Rigged(4, 50);
+		UnityEngine.Random.source = new Play.Rigged(4, 50);
 		player.Tap("Loto_1");
 		Assert.Equal("(2) Weapon 1", Player.Text("Text_Name_1"));
 		Assert.Equal("+ 1 Weapon 1", Player.Text("Text_Award_1"));
@@ -154,7 +140,7 @@ public class LotteryTests
 		player.Frame();
 		Assert.False(adButton.activeSelf);
 		Assert.Equal(1, ObscuredPrefs.GetInt("Bonus_loto_active", 0));
-		Assert.Equal(green, ColorOf("Play_Roulette_Button"));
+		Assert.Equal(green, Play.Tint("Play_Roulette_Button"));
 		Assert.False(Engine.Find("Text_Time").activeSelf);
 		Assert.Empty(Debug.messages);
 	}

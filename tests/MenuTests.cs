@@ -6,15 +6,6 @@ using Xunit;
 
 public class MenuTests
 {
-	// A random source that gives the picks it was handed, in turn.
-	sealed class Picks : System.Random
-	{
-		readonly int[] picks;
-		int next;
-		public Picks(params int[] picks) { this.picks = picks; }
-		public override int Next(int min, int max) { return picks[next++ % picks.Length]; }
-	}
-
 	static string Clip(string name) { return Engine.Find(name).GetComponent<Animation>().clip; }
 
 	static void MenuTap(Player player, string entry)
@@ -103,7 +94,7 @@ public class MenuTests
 		AudioSource music = Play.Script<AudioSource>("Main Camera");
 		Assert.Equal("Music_1", music.clip.name);
 		// The next pick falls on the track that just played, then on the last of the seven.
-		UnityEngine.Random.source = new Picks(0, 0, 6);
+		UnityEngine.Random.source = new Play.Rigged(0, 0, 6);
 		player.Tap("Switch_music");
 		player.Tap("Switch_music");
 		Assert.True(music.isPlaying);

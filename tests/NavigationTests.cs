@@ -16,8 +16,6 @@ public class NavigationTests
 		return !go.renderer.enabled && !go.collider.enabled;
 	}
 
-	static Color Label(string name) { return Engine.Find(name).GetComponent<SpriteRenderer>().color; }
-
 	static float ListZ(string list) { return Engine.Find(list).transform.localPosition.z; }
 
 	[Fact]
@@ -25,7 +23,7 @@ public class NavigationTests
 	{
 		Player player = Play.Start();
 		Click click = Play.Script<Click>("Main Camera");
-		Assert.Equal(Color.green, Label("Icon_Real"));
+		Assert.Equal(Color.green, Play.Tint("Icon_Real"));
 		// label tapped, an entry of its list, the panel number
 		string[,] tabs = { { "Icon_Build", "Build_1", "1" }, { "Icon_Store", "Upgrade_1", "2" }, { "Icon_Research", "Weapon_2", "7" },
 			{ "Icon_Stats", "Text_Money", "3" }, { "Icon_Real", "Buy_Screen", "8" }, { "Icon_Menu", "Language", "4" }, { "Achievements", "Ach_0", "5" } };
@@ -36,8 +34,8 @@ public class NavigationTests
 			Assert.True(Shown(tabs[i, 1]), tabs[i, 1]);
 			if (i > 0) Assert.True(Hidden(tabs[i - 1, 1]), tabs[i - 1, 1]);
 			foreach (string label in new[] { "Icon_Build", "Icon_Store", "Icon_Research", "Icon_Stats", "Icon_Menu" })
-				Assert.Equal(label == tabs[i, 0] ? Color.yellow : Color.white, Label(label));
-			Assert.Equal(tabs[i, 0] == "Icon_Real" ? Color.yellow : Color.green, Label("Icon_Real"));
+				Assert.Equal(label == tabs[i, 0] ? Color.yellow : Color.white, Play.Tint(label));
+			Assert.Equal(tabs[i, 0] == "Icon_Real" ? Color.yellow : Color.green, Play.Tint("Icon_Real"));
 		}
 		player.Tap("Icon_Menu");
 		Assert.True(Shown("Language"));
@@ -45,7 +43,7 @@ public class NavigationTests
 		player.Tap("Icon_Menu");
 		Assert.Equal(0, click.Selected_Panel);
 		Assert.True(Hidden("Language"));
-		Assert.Equal(Color.white, Label("Icon_Menu"));
+		Assert.Equal(Color.white, Play.Tint("Icon_Menu"));
 		Assert.Empty(Debug.messages);
 	}
 

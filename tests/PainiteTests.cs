@@ -18,7 +18,6 @@ public class PainiteTests
 		new[] { "Buy_Double_Combo", "Double_Combo_Background", "Combo", "Active_Combo", "Text_Timer_Combo" } };
 
 	static bool On(string name) { return Engine.Find(name).activeSelf; }
-	static Color Tint(string name) { return Engine.Find(name).GetComponent<SpriteRenderer>().color; }
 	static void Minutes(float minutes) { new Player(5f).Wait(minutes * 60); }
 
 	// Two fingers on the coin in the same frame: how many of them the count of clicks took.
@@ -47,8 +46,8 @@ public class PainiteTests
 		{
 			player.Tap(b[0]);
 			Assert.Equal("Info_On", Engine.Find(b[1]).GetComponent<Animation>().clip);
-			Assert.Equal(green, Tint("Buy_" + b[2] + "_Button"));
-			Assert.Equal(red, Tint("Buy_" + b[2] + "_Button_Forever"));
+			Assert.Equal(green, Play.Tint("Buy_" + b[2] + "_Button"));
+			Assert.Equal(red, Play.Tint("Buy_" + b[2] + "_Button_Forever"));
 			player.Tap("Buy_" + b[2] + "_Button");
 		}
 		Assert.Equal("0", Player.Text("Text_Painite"));
@@ -71,7 +70,7 @@ public class PainiteTests
 		foreach (string[] b in boosts)
 		{
 			Assert.True(On("Buy_" + b[2] + "_Button"));
-			Assert.Equal(red, Tint("Buy_" + b[2] + "_Button"));
+			Assert.Equal(red, Play.Tint("Buy_" + b[2] + "_Button"));
 			Assert.False(On(b[3]));
 		}
 		Assert.Equal("0.1", Player.Text("Text_Income"));
@@ -89,8 +88,8 @@ public class PainiteTests
 		player.Tap("Icon_Real");
 		player.Tap("Buy_Screen");
 		player.Tap("Buy_Double_Growt");
-		Assert.Equal(red, Tint("Buy_Screen_Button"));
-		Assert.Equal(red, Tint("Buy_Growt_Button"));
+		Assert.Equal(red, Play.Tint("Buy_Screen_Button"));
+		Assert.Equal(red, Play.Tint("Buy_Growt_Button"));
 		foreach (string name in new[] { "Buy_Screen_Button", "Buy_Growt_Button", "Buy_Growt_Button_Forever" }) player.Tap(name);
 		Assert.Equal(10, (int)Game_Statistic.Painite);
 		Assert.True(On("Buy_Screen_Button") && On("Buy_Growt_Button") && !On("Active_Growt"));
@@ -98,12 +97,12 @@ public class PainiteTests
 
 		Game_Statistic.Painite = 2150;
 		player.Tap("Buy_Screen");
-		Assert.Equal(green, Tint("Buy_Screen_Button"));
+		Assert.Equal(green, Play.Tint("Buy_Screen_Button"));
 		player.Tap("Buy_Screen_Button");
 		foreach (string[] b in boosts)
 		{
 			player.Tap(b[0]);
-			Assert.Equal(green, Tint("Buy_" + b[2] + "_Button_Forever"));
+			Assert.Equal(green, Play.Tint("Buy_" + b[2] + "_Button_Forever"));
 			player.Tap("Buy_" + b[2] + "_Button_Forever");
 		}
 		Assert.Equal("0", Player.Text("Text_Painite"));

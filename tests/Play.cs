@@ -41,6 +41,16 @@ internal static class Play
 
 	internal static T Script<T>(string name) where T : Component { return Engine.Find(name).GetComponent<T>(); }
 
+	internal static Color Tint(string name) { return Engine.Find(name).GetComponent<SpriteRenderer>().color; }
+
+	// Hands out the given picks to Random.Range first, then random ones.
+	internal sealed class Rigged : System.Random
+	{
+		readonly Queue<int> picks;
+		internal Rigged(params int[] picks) { this.picks = new Queue<int>(picks); }
+		public override int Next(int min, int max) { return picks.Count > 0 ? picks.Dequeue() : base.Next(min, max); }
+	}
+
 	// A type initialiser runs once a process: the values it gave are kept at the first start and put
 	// back at each later one, and the collections it made are emptied.
 	static readonly Dictionary<FieldInfo, object> initial = new Dictionary<FieldInfo, object>();

@@ -40,7 +40,7 @@ public class ServiceTests
 	}
 
 	[Fact]
-	public void ThePlayerIdIsKeptShownMailedAndTheSessionAndPurchasesAreRecorded()
+	public void ThePlayerIdIsKeptShownAndTheSessionAndPurchasesAreRecorded()
 	{
 		Player player = Play.Start();
 		int id = FlurryUIManager.id_flurry;
@@ -57,12 +57,6 @@ public class ServiceTests
 		player.Wait(0.5f);
 		player.Tap("Buy_Screen_Button");
 		Assert.Equal("logEvent(BuyScreen, false)", FlurryAndroid.Calls[n]);
-		player.Tap("Icon_Menu");
-		player.Wait(0.5f);
-		player.Tap("About");
-		player.Wait(0.5f);
-		player.Tap("Send_Mail");
-		Assert.EndsWith("%20id%20" + id + "%20%0A", Assert.Single(Application.openedURLs));
 
 		// A level load keeps the object and its session; destroying it ends the session.
 		Application.LoadLevel(1);

@@ -53,8 +53,6 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 
 		public static implicit operator ObscuredBool(bool value) { return new ObscuredBool(value); }
 		public static implicit operator bool(ObscuredBool v) { return v.value; }
-
-		public override string ToString() { return value.ToString(); }
 	}
 
 	// No == of its own: comparisons and Convert calls bind to the string versions.
@@ -66,7 +64,5 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 
 		public static implicit operator ObscuredString(string value) { return new ObscuredString(value); }
 		public static implicit operator string(ObscuredString v) { return v.value; }
-
-		public override string ToString() { return value; }
 	}
 }

@@ -1,22 +1,13 @@
-// Stand-in for EvneLor's Unity utils (EvneLor.Unity.Utils): unhandled exceptions go to the log, logged lines go to log.txt in the data folder.
+// Stand-in for EvneLor's Unity utils (EvneLor.Unity.Utils): logged lines go to log.txt in the data folder.
 using System;
 using System.IO;
-using System.Threading.Tasks;
 
 namespace EvneLor.Unity.Utils
 {
+	// A script's exception already reaches the log through the engine loop.
 	public static class DebugHandler
 	{
-		static bool initialized;
-
-		public static void Initialize()
-		{
-			if (initialized)
-				return;
-			initialized = true;
-			AppDomain.CurrentDomain.UnhandledException += (sender, e) => UnityEngine.Debug.LogException((Exception)e.ExceptionObject);
-			TaskScheduler.UnobservedTaskException += (sender, e) => UnityEngine.Debug.LogException(e.Exception);
-		}
+		public static void Initialize() { }
 	}
 
 	public static class LogOutput

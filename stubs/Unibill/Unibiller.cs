@@ -51,6 +51,5 @@ public class PurchasableItem
 
 public enum UnibillState
 {
-	SUCCESS,
-	CRITICAL_ERROR
+	SUCCESS
 }

@@ -53,14 +53,10 @@ namespace UnityEngine
 		internal static readonly List<string> messages = new List<string>();
 		internal static event Action<string> Logged;
 
-		// Unhandled exceptions of other threads are logged too.
 		internal static void Log(string message)
 		{
-			lock (messages)
-			{
-				messages.Add(message);
-				Logged?.Invoke(message);
-			}
+			messages.Add(message);
+			Logged?.Invoke(message);
 		}
 
 		internal static void LogException(Exception e) { Log(e.GetType().Name + ": " + e.Message + "\n" + e.StackTrace); }

@@ -23,7 +23,7 @@ namespace UnityEngine
 		public Vector2 position { get; internal set; }
 	}
 
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum TouchPhase { Began, Moved, Stationary, Ended }
 
 	public enum KeyCode { Escape = 27 }
 }

@@ -12,12 +12,7 @@ namespace UnityEngine
 		static readonly HttpClient client = new HttpClient();
 		readonly Task<string> download;
 
-		// A failed download that nothing reads any more (its level was unloaded) is dropped quietly, as in the engine.
-		public WWW(string url)
-		{
-			download = Fetch(url);
-			download.ContinueWith(t => t.Exception, TaskContinuationOptions.OnlyOnFaulted);
-		}
+		public WWW(string url) { download = Fetch(url); }
 
 		internal bool isDone { get { return download.IsCompleted; } }
 
