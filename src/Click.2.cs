@@ -1253,7 +1253,14 @@ public partial class Click : MonoBehaviour {
 								}
 							}
 							
-							TREAL.color = Color.white;
+							if((int)Game_Statistic.Bonus_loto_active == 1)
+							{
+								TREAL.color = Color.green;
+							}
+							else
+							{
+								TREAL.color = Color.white;
+							}
 							SelectedIcon.transform.position = new Vector3(-100,-100,-100);
 							Previous_Panel = null;
 							Selected_Panel = 0;

@@ -64,20 +64,22 @@ internal static class Program
 		else if (verb == "drag" && words.Length == 3) found = player.Drag(words[1], float.Parse(words[2]));
 		else if (verb == "back") player.Back();
 		else if (verb == "wait" && words.Length == 2) player.Wait(float.Parse(words[1]));
-		else if (verb == "text" && words.Length == 2) Console.WriteLine(words[1] + ": " + (Player.Text(words[1]) ?? "(no text)"));
+		else if (verb == "text" && words.Length == 2)
+			Console.WriteLine(words[1] + ": " + (Engine.Find(words[1])?.activeInHierarchy == false ? "(hidden)" : Player.Text(words[1]) ?? "(no text)"));
 		else if (verb == "quit") Application.Quit();
 		else Console.WriteLine("commands: tap NAME, drag NAME DY, back, wait SECONDS, text NAME, quit");
 		if (!found) Console.WriteLine("no object or button named " + words[1]);
 	}
 
-	// Prints the texts and labels that changed since the last report (or only notes them the first time).
+	// Prints the texts and labels that changed since the last report (or only notes them the first time);
+	// a hidden object shows no text.
 	static void Report(bool print)
 	{
 		foreach (GameObject go in Engine.Objects)
 		{
 			TextMesh t = go.GetComponent<TextMesh>();
 			string before;
-			if (t == null || shown.TryGetValue(t, out before) && before == t.text) continue;
+			if (t == null || !go.activeInHierarchy || shown.TryGetValue(t, out before) && before == t.text) continue;
 			shown[t] = t.text;
 			// A level that loads anew brings blank texts, which show nothing.
 			if (print && (before != null || t.text != "")) Console.WriteLine(go.name + ": " + t.text);

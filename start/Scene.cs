@@ -126,7 +126,7 @@ internal static class Scene
 
 		string[,] menu = {
 			{ "Achievements", "Achievements", "Достижения" }, { "Language", "Language", "Язык" }, { "Game_Mode", "Game mode", "Режим игры" },
-			{ "Leaderboard", "Leaderboard", "Рейтинг" }, { "Tournament", "Tournament", "Турнир" }, { "About", "About", "Об игре" },
+			{ "Leaderboard", "Leaderboard", "Рейтинг" }, { "About", "About", "Об игре" },
 			{ "Exit", "Exit", "Выход" }, { "MoreGame", "More games", "Другие игры" }, { "Effects", "Effects", "Эффекты" },
 			{ "Sound", "Sound", "Звук" }, { "GooglePlay_Ach", "Google Play", "Google Play" } };
 		GameObject[] menuItems = new GameObject[menu.GetLength(0)];
@@ -141,27 +141,51 @@ internal static class Scene
 		// Each line of the statistics sits on a frame that the list scrolls by.
 		GameObject[] statsItems = Array.ConvertAll(stats, name => Item(name, statsList, "Panel_Ramka"));
 
-		// What the player taps outside the lists: the coin, the tab labels, the popups and their buttons.
+		// What the player taps outside the lists: the coin and the tab labels.
 		GameObject coin = Tappable("Button", null);
-		foreach (string name in new[] { "Icon_Build", "Icon_Store", "Icon_Stats", "Icon_Research", "Icon_Real", "Icon_Menu",
-			"Store_Background", "Info_Background", "Sound_Background", "Effects_Background", "Ach_Background", "About_Background",
-			"Multi_Background", "Growt_Background", "Double_Time_Background", "Double_Combo_Background", "Painite_Buy_Background",
-			"Buy_Screen_Background", "Otziv_Background", "Mode_Background", "Exit_Background", "Fantasy_Background", "Reklama_Background",
-			"Language_Background", "Deal", "Deal_all", "DealDark", "Deal_allDark", "Buy_Screen_Button", "Buy_Time_Button", "Buy_Combo_Button",
-			"Buy_Multi_Button", "Buy_Growt_Button", "Buy_Time_Button_Forever", "Buy_Combo_Button_Forever", "Buy_Multi_Button_Forever",
-			"Buy_Growt_Button_Forever", "Language_Rus", "Language_Eng", "Otziv_now", "Otziv_not_now", "Otziv_never", "Go_URL_VK",
-			"Go_URL_VK_GROUP", "Send_Mail", "Exit_Button", "FantasyButton", "GalaxyButton", "Reklama_Button", "Switch_Snow", "Switch_Bonus",
-			"Switch_music", "Buy_Painite_1", "Buy_Painite_2", "Buy_Painite_3", "Buy_Painite_4", "Buy_Painite_5", "Buy_Painite_6" })
+		foreach (string name in new[] { "Icon_Build", "Icon_Store", "Icon_Stats", "Icon_Research", "Icon_Real", "Icon_Menu" })
 			Tappable(name, null);
+
+		// The popups and the buttons on them, as Click opens and closes them (the buttons made just above
+		// keep their tag and text).
+		GameObject converter = Blank("Converter_Back", null);
+		foreach (string name in new[] { "Deal", "Deal_all", "DealDark", "Deal_allDark" })
+			Tappable(name, null).transform.parent = converter.transform;
 		Tappable("Buy_Upgrade", "Buy_Upgrade");
-		Tappable("Get_Bonus", "Get_Bonus");
+		GameObject tournament = Say(Tappable("Tournament", null), "Tournament", "Турнир");
+		foreach (string line in new[] { "Store_Background Buy_Upgrade Converter_Back", "Info_Background", "Ach_Background",
+			"Sound_Background Switch_music", "Effects_Background Switch_Snow Switch_Bonus", "About_Background Go_URL_VK Go_URL_VK_GROUP Send_Mail",
+			"Language_Background Language_Rus Language_Eng", "Mode_Background Tournament", "Exit_Background Exit_Button",
+			"Fantasy_Background FantasyButton GalaxyButton", "Reklama_Background Reklama_Button", "Buy_Screen_Background Buy_Screen_Button",
+			"Multi_Background Buy_Multi_Button Buy_Multi_Button_Forever", "Growt_Background Buy_Growt_Button Buy_Growt_Button_Forever",
+			"Double_Time_Background Buy_Time_Button Buy_Time_Button_Forever", "Double_Combo_Background Buy_Combo_Button Buy_Combo_Button_Forever",
+			"Painite_Buy_Background Buy_Painite_1 Buy_Painite_2 Buy_Painite_3 Buy_Painite_4 Buy_Painite_5 Buy_Painite_6",
+			"Otziv_Background Otziv_now Otziv_not_now Otziv_never" })
+		{
+			string[] w = line.Split(' ');
+			bool otziv = w[0] == "Otziv_Background";
+			Popup(Tappable(w[0], null), otziv ? "Info_On_otziv" : "Info_On", otziv ? "Info_otziv" : "Info",
+				Array.ConvertAll(w[1..], name => Engine.Find(name) ?? Tappable(name, null)));
+		}
+		// The lottery comes into view on its default clip and the code moves it away; the picked card
+		// flies to Destination_Loto, just above the middle card.
+		GameObject[] loto = new GameObject[5];
 		for (int i = 1; i <= 3; i++)
 		{
 			Award a = Tappable("Loto_" + i, "Loto_Game_Button").AddComponent<Award>();
 			a.award = Blank("Award_" + i, a.transform);
 			a.Text_Award = Blank("Text_Award_" + i, a.transform);
 			a.Get_It = Blank("Get_It_" + i, a.transform);
+			loto[i - 1] = a.gameObject;
 		}
+		loto[3] = Tappable("Get_Bonus", "Get_Bonus");
+		loto[4] = Blank("Destination_Loto", null);
+		loto[4].transform.position = loto[1].transform.position + new Vector3(0, 2, 0);
+		Popup(Blank("Loto_Background", null), "Default", null, loto);
+		// Each boost's timer lies on its icon, so it hides with the icon.
+		foreach (string pair in new[] { "Active_Combo Text_Timer_Combo", "Active_Growt Text_Timer_Growt", "Active_Multi Text_Timer_Multi",
+			"Active_Time_Combo Text_Timer_Timer_Combo" })
+			Blank(pair.Split(' ')[1], Blank(pair.Split(' ')[0], null).transform);
 		Say(Blank("Text_Store_Need", null), "clicks", "кликов");
 
 		// The tutorial hint on the coin, and a light effect that removes itself.
@@ -206,7 +230,7 @@ internal static class Scene
 		// The tab labels, which the code knows as Text_Build etc. and compares by their Icon_ names.
 		foreach (string tab in new[] { "Build", "Store", "Stats", "Research", "Real", "Menu" })
 			typeof(Click).GetField("Text_" + tab).SetValue(click, Engine.Find("Icon_" + tab));
-		click.Text = menuItems;
+		click.Text = Join(menuItems, new[] { tournament });
 		click.Panel_Build_In = Join(builds, infos);
 		click.Panel_Store_In = upgrades;
 		click.Panel_Research_In = Join(researches, blocks);
@@ -292,6 +316,17 @@ internal static class Scene
 		l.Eng_ = eng;
 		l.Rus_ = rus;
 		return go;
+	}
+
+	// A popup with the buttons on it, out of view until its opening clip brings it into view; its closing
+	// clip takes it out of view again.
+	static void Popup(GameObject popup, string open, string close, GameObject[] on)
+	{
+		foreach (GameObject button in on) button.transform.parent = popup.transform;
+		Animation clips = popup.GetComponent<Animation>();
+		clips.poses[open] = popup.transform.position;
+		popup.transform.position += new Vector3(0, 1000, 0);
+		if (close != null) clips.poses[close] = popup.transform.position;
 	}
 
 	static GameObject[] Row(string prefix, int count)

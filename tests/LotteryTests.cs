@@ -55,6 +55,9 @@ public class LotteryTests
 	public void APickedCardShowsItsPrizeAndCreditsItTwoSecondsLater()
 	{
 		Player player = OpenLotteryTab();
+		// The cards are out of reach until a spin.
+		player.Tap("Loto_2");
+		Assert.Equal("", Player.Text("Text_Award_2"));
 		player.Tap("Play_Roulette_Button");
 		// Combo points, the 20% tier, 1200 of them.
 		UnityEngine.Random.source = new Play.Rigged(1, 80, 1200);
@@ -73,6 +76,10 @@ public class LotteryTests
 		Assert.False(prize.enabled);
 		Assert.False(Engine.Find("Text_Award_2").GetComponent<SpriteRenderer>().enabled);
 		Assert.Equal(new Vector3(0.15f, 0.15f, 0.15f), Engine.Find("Loto_2").transform.localScale);
+		player.Tap("Loto_1");
+		player.Wait(2.1f);
+		Assert.Equal("", Player.Text("Text_Award_1"));
+		Assert.Equal("1,200", Player.Text("Text_Value_Combo"));
 		Assert.Empty(Debug.messages);
 	}
 
@@ -92,7 +99,10 @@ public class LotteryTests
 		player.Tap("Get_Bonus");
 
 		// Opening the promoted game's page gives 20 Painite, the price of a spin.
+		player.Tap("Icon_Menu");
+		player.Tap("MoreGame");
 		player.Tap("FantasyButton");
+		player.Tap("Icon_Real");
 		player.Tap("Play_Roulette_Button");
 		Assert.Equal("0", Player.Text("Text_Painite"));
 		// A building level, the 70% tier: the best (and only) building owned.
@@ -129,6 +139,9 @@ public class LotteryTests
 		Assert.False(adButton.activeSelf);
 		Assert.Equal("Info", Engine.Find("Reklama_Background").GetComponent<Animation>().clip);
 		Assert.Equal(0, (int)Game_Statistic.Bonus_loto_active);
+		// The closed popup's button is out of reach.
+		player.Tap("Reklama_Button");
+		Assert.Single(Advertisement.Shown);
 		player.Wait(59.5f);
 		Assert.False(adButton.activeSelf);
 		player.Wait(1);

@@ -28,6 +28,7 @@ public class MenuTests
 		player = Play.Restart();
 		Assert.Equal("Выход", Player.Text("Exit"));
 		Assert.Equal("Выключить", Player.Text("Text_Snow_Switch"));
+		MenuTap(player, "Language");
 		player.Tap("Language_Eng");
 		Assert.Equal("Exit", Player.Text("Exit"));
 		Assert.Equal("Eng", ObscuredPrefs.GetString("Language", ""));
@@ -60,10 +61,12 @@ public class MenuTests
 		Assert.False(Engine.Find("Particle_Snow").activeSelf);
 		Assert.Equal("On", Player.Text("Text_Snow_Switch"));
 		Assert.Equal("On", Player.Text("Text_Bonus_Switch"));
+		MenuTap(player, "Language");
 		player.Tap("Language_Rus");
 		MenuTap(player, "Sound");
 		Assert.Equal("Включить", Player.Text("Text_Music_Switch"));
 		player.Tap("Switch_music");
+		MenuTap(player, "Effects");
 		player.Tap("Switch_Snow");
 		Assert.Equal("Выключить", Player.Text("Text_Music_Switch"));
 		Assert.Equal("Выключить", Player.Text("Text_Snow_Switch"));
@@ -95,6 +98,7 @@ public class MenuTests
 		Assert.Equal("Music_1", music.clip.name);
 		// The next pick falls on the track that just played, then on the last of the seven.
 		UnityEngine.Random.source = new Play.Rigged(0, 0, 6);
+		MenuTap(player, "Sound");
 		player.Tap("Switch_music");
 		player.Tap("Switch_music");
 		Assert.True(music.isPlaying);
@@ -106,6 +110,7 @@ public class MenuTests
 	public void LinksAndMailOpenTheirPages()
 	{
 		Player player = Play.Start();
+		MenuTap(player, "About");
 		player.Tap("Go_URL_VK");
 		player.Tap("Go_URL_VK_GROUP");
 		player.Tap("Send_Mail");
@@ -133,12 +138,8 @@ public class MenuTests
 		Assert.Null(Clip("Otziv_Background"));
 		player.Wait(60);
 		Assert.Equal("Info_On_otziv", Clip("Otziv_Background"));
-		player.Tap("Otziv_now");
-		Assert.Equal("market://details?id=com.ElsaRex.Click", Application.openedURLs[0]);
-		Assert.Equal("Info_otziv", Clip("Otziv_Background"));
-		Assert.Equal(0, ObscuredPrefs.GetInt("Otziv", -1));
-
 		player.Tap("Otziv_not_now");
+		Assert.Equal("Info_otziv", Clip("Otziv_Background"));
 		Assert.Equal(1, ObscuredPrefs.GetInt("Otziv", -1));
 		hours.Wait(42600);
 		Assert.Equal("Info_otziv", Clip("Otziv_Background"));
@@ -146,17 +147,26 @@ public class MenuTests
 		Assert.Equal("Info_On_otziv", Clip("Otziv_Background"));
 		player.Tap("Otziv_never");
 		Assert.Equal(0, ObscuredPrefs.GetInt("Otziv", -1));
-		Assert.Empty(Debug.messages);
 
 		Play.Restart();
 		player.Wait(1200);
 		Assert.Null(Clip("Otziv_Background"));
+
+		// On a new game, rating now opens the store page and also ends the prompt.
+		Play.Start();
+		player.Wait(1020);
+		player.Tap("Otziv_now");
+		Assert.Equal("market://details?id=com.ElsaRex.Click", Assert.Single(Application.openedURLs));
+		Assert.Equal("Info_otziv", Clip("Otziv_Background"));
+		Assert.Equal(0, ObscuredPrefs.GetInt("Otziv", -1));
+		Assert.Empty(Debug.messages);
 	}
 
 	[Fact]
 	public void CrossPromotionPaysTwentyPainiteOnlyTheFirstTime()
 	{
 		Player player = Play.Start();
+		MenuTap(player, "MoreGame");
 		player.Tap("FantasyButton");
 		player.Tap("FantasyButton");
 		Assert.Equal("market://details?id=com.ElsaRex.Fantasyclicker", Application.openedURLs[1]);
@@ -166,6 +176,7 @@ public class MenuTests
 
 		player = Play.Restart();
 		Assert.False(Engine.Find("Text_Bonus_Fantasy").activeSelf);
+		MenuTap(player, "MoreGame");
 		player.Tap("FantasyButton");
 		player.Tap("GalaxyButton");
 		Assert.Equal("market://details?id=com.elsarex.galaxywarclicker", Application.openedURLs[1]);
@@ -173,6 +184,7 @@ public class MenuTests
 		Assert.False(Engine.Find("Text_Bonus_Galaxy").activeSelf);
 		Assert.False(Engine.Find("Text_Bonus_1").activeSelf);
 		player = Play.Restart();
+		MenuTap(player, "MoreGame");
 		player.Tap("GalaxyButton");
 		Assert.Equal("40", Player.Text("Text_Painite"));
 		Assert.Empty(Debug.messages);

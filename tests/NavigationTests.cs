@@ -44,6 +44,10 @@ public class NavigationTests
 		Assert.Equal(0, click.Selected_Panel);
 		Assert.True(Hidden("Language"));
 		Assert.Equal(Color.white, Play.Tint("Icon_Menu"));
+		// The lottery's label stays green while a free spin waits, also when its own label closes it.
+		player.Tap("Icon_Real");
+		player.Tap("Icon_Real");
+		Assert.Equal(Color.green, Play.Tint("Icon_Real"));
 		Assert.Empty(Debug.messages);
 	}
 

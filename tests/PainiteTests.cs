@@ -72,6 +72,7 @@ public class PainiteTests
 			Assert.True(On("Buy_" + b[2] + "_Button"));
 			Assert.Equal(red, Play.Tint("Buy_" + b[2] + "_Button"));
 			Assert.False(On(b[3]));
+			Assert.False(Engine.Find(b[4]).activeInHierarchy);
 		}
 		Assert.Equal("0.1", Player.Text("Text_Income"));
 		Assert.Equal(1, TwoFingers(player));
@@ -146,6 +147,8 @@ public class PainiteTests
 	public void AReceiptThatTheStoreKeyDoesNotSignCreditsNoPainite()
 	{
 		Player player = Play.Start();
+		player.Tap("Icon_Real");
+		player.Tap("More_Painite");
 		player.Tap("Buy_Painite_6");
 		string json = "{\"orderId\":\"1\",\"productId\":\"com.elsarex.click.painite_14000\",\"purchaseState\":0}";
 		byte[] signature;

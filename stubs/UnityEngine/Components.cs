@@ -33,17 +33,27 @@ namespace UnityEngine
 		internal Vector2 size = new Vector2(1, 1);
 	}
 
-	// Legacy animation: a clip "plays" for a fixed time and moves nothing.
+	// Legacy animation: a clip "plays" for a fixed time. A clip to which the scene gives an end pose
+	// moves its object there; no other clip moves anything.
 	public sealed class Animation : Component
 	{
 		internal const float length = 0.5f;
 		internal string clip;
 		internal float left;
+		internal readonly Dictionary<string, Vector3> poses = new Dictionary<string, Vector3>();
 		readonly Dictionary<string, AnimationState> states = new Dictionary<string, AnimationState>();
 
 		public bool isPlaying { get { return left > 0; } }
 		public bool Play() { return Play("Default"); }
-		public bool Play(string animation) { clip = animation; left = length; return true; }
+
+		public bool Play(string animation)
+		{
+			clip = animation;
+			left = length;
+			Vector3 pose;
+			if (poses.TryGetValue(animation, out pose)) transform.position = pose;
+			return true;
+		}
 		public void Blend(string animation) { Play(animation); }
 		public void Stop(string name) { if (clip == name) left = 0; }
 

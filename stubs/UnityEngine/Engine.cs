@@ -60,7 +60,13 @@ namespace UnityEngine
 
 		internal static void Post(Action action) { posted.Add(action); }
 
-		internal static void Press(params Vector3[] at) { pressAt = at; }
+		// A finger presses only on the screen, the band of world y within 400 of the origin where the
+		// scene lies: what the code moves out of view (to 500,500, say) is out of reach.
+		internal static void Press(params Vector3[] at)
+		{
+			if (Array.TrueForAll(at, p => Math.Abs(p.y) < 400)) pressAt = at;
+		}
+
 		internal static void Move(Vector3 to) { moveTo = to; }
 		internal static void Release() { releasing = true; }
 		internal static void Back() { backing = true; }
