@@ -174,6 +174,7 @@ NumberFormatInfo nfi_1 = new CultureInfo("en-US", false).NumberFormat;
         else
         {
             Level_Build = PlayerPrefs.GetFloat("Level_Build_" + Number_Build, 0);
+            ObscuredPrefs.SetFloat("Level_Build_" + Number_Build, Level_Build);
         }
         //если текущий уровень здания нулевой, тогда стоимость покупка равно первой
         if(Level_Build ==0)

@@ -318,6 +318,7 @@ public partial class Click : MonoBehaviour
         else
         {
             Selected_Effect = PlayerPrefs.GetInt("Selected_Effect", 1);
+            ObscuredPrefs.SetInt("Selected_Effect", Selected_Effect);
         }
         // The bonus effect switch always reads from ObscuredPrefs, also defaulting to 1 (on).
         Selected_Bonus_Effect = ObscuredPrefs.GetInt("Effect_Sphere_Bonus", 1);

@@ -167,7 +167,7 @@ public class Game_Statistic : MonoBehaviour {		//статистика игрок
 		Speed_Anim_Research = 500;
 		
 		// Saves from this version are read through ObscuredPrefs. Older saves are read from plain
-		// PlayerPrefs, and the next Save() writes everything to ObscuredPrefs. Dark crystals,
+		// PlayerPrefs; Save() and the end of the old path write them to ObscuredPrefs. Dark crystals,
 		// Painite and the growth-boost timer exist only in the new path, so they keep their field
 		// defaults on the old path.
 		if(firstLaunch_151 == true) {
@@ -314,6 +314,23 @@ public class Game_Statistic : MonoBehaviour {		//статистика игрок
 			TimeCombo = PlayerPrefs.GetInt("Active_Time",1);
 			MultiTouch = PlayerPrefs.GetInt("Active_Multi",2);
 			DoubleCombo = PlayerPrefs.GetInt("Active_Combo",1);
+			
+			ObscuredPrefs.SetString("Upgrade_Click",A);
+			ObscuredPrefs.SetString("AddGold_For_Click",A_1);
+			ObscuredPrefs.SetString("Donate_Growt",I);
+			ObscuredPrefs.SetString("Upgrade_Growt",L);
+			ObscuredPrefs.SetString("Upgrade_Growt_Crystal",LL);
+			ObscuredPrefs.SetInt("Building_Own",Building_Own);
+			ObscuredPrefs.SetInt("Purchase_Upgrade",Purchase_Upgrade);
+			ObscuredPrefs.SetInt("Otziv",Timer_Otziv);
+			ObscuredPrefs.SetInt("Max_Combo",Max_Combo);
+			ObscuredPrefs.SetInt("Music",Music);
+			ObscuredPrefs.SetInt("Sound",Sound);
+			ObscuredPrefs.SetInt("Bonus_loto_active",Bonus_loto_active);
+			ObscuredPrefs.SetInt("Screen_Sleep",ScreenActive);
+			ObscuredPrefs.SetInt("Active_Time",TimeCombo);
+			ObscuredPrefs.SetInt("Active_Multi",MultiTouch);
+			ObscuredPrefs.SetInt("Active_Combo",DoubleCombo);
 
 		}
 		

@@ -232,6 +232,7 @@ public class Upgrade : MonoBehaviour {
 		else
 		{
 			Level_Upgrade = PlayerPrefs.GetInt("Level_Upgrade_" + Number_Upgrade, 0);
+			ObscuredPrefs.SetInt("Level_Upgrade_" + Number_Upgrade, Level_Upgrade);
 		}
 		
 		if (Color_Change_Check_Max == false)

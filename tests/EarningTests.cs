@@ -186,15 +186,22 @@ public class EarningTests
 		PlayerPrefs.SetString("Value_Combo", "30");
 		PlayerPrefs.SetInt("User_Click", 42);
 		PlayerPrefs.SetFloat("Level_Build_2", 2);
+		PlayerPrefs.SetInt("Level_Upgrade_2", 1);
+		PlayerPrefs.SetInt("Max_Combo", 77);
 		PlayerPrefs.Save();
 		Player player = Play.Start(data);
 		Assert.Equal("500", Player.Text("Text_Value_Gold"));
 		Assert.Equal("30", Player.Text("Text_Value_Combo"));
 		Assert.Equal("42", Player.Text("Text_User_Click"));
 		player.Wait(0.7f);
-		Assert.Equal("1", Player.Text("Text_Growt_Sec"));
+		Assert.Equal("2", Player.Text("Text_Growt_Sec"));
 		Assert.True(ObscuredPrefs.GetBool("firstLaunch_151", false));
 		Assert.Equal("30", ObscuredPrefs.GetString("Value_Combo", null));
 		Assert.Empty(Debug.messages);
+		// The second run reads the save from ObscuredPrefs and finds it whole.
+		player = Play.Restart();
+		player.Wait(0.7f);
+		Assert.Equal("2", Player.Text("Text_Growt_Sec"));
+		Assert.Equal(77, (int)Game_Statistic.Max_Combo);
 	}
 }

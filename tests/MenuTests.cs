@@ -85,6 +85,11 @@ public class MenuTests
 		Assert.False(Engine.Find("Particle_Snow").activeSelf);
 		Assert.Equal("On", Player.Text("Text_Snow_Switch"));
 		Assert.False(Play.Script<AudioSource>("Main Camera").isPlaying);
+		// The second run reads them from ObscuredPrefs.
+		player = Play.Restart();
+		player.Wait(1);
+		Assert.False(Engine.Find("Particle_Snow").activeSelf);
+		Assert.False(Play.Script<AudioSource>("Main Camera").isPlaying);
 	}
 
 	[Fact]
