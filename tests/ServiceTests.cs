@@ -58,14 +58,14 @@ public class ServiceTests
 		player.Tap("Buy_Screen_Button");
 		Assert.Equal("logEvent(BuyScreen, false)", FlurryAndroid.Calls[n]);
 
-		// A level load keeps the object and its session; destroying it ends the session.
+		// A level load keeps the object and its session; quitting ends the session.
 		Application.LoadLevel(1);
 		player.Frame();
 		Assert.Single(Array.FindAll(Engine.Objects, go => go.GetComponent<FlurryUIManager>() != null));
 		Assert.Equal(n + 1, FlurryAndroid.Calls.Count);
-		UnityEngine.Object.Destroy(Engine.Find("FlurryUIManager"));
-		player.Frame();
+		Application.Quit();
 		Assert.Equal(new[] { "endTimedEvent(timed)", "onEndSession()" }, FlurryAndroid.Calls.GetRange(n + 1, 2));
+		Assert.Empty(Debug.messages);
 
 		// A later start keeps the saved id.
 		ObscuredPrefs.SetInt("ID_FLURRY", 12345);

@@ -13,9 +13,11 @@ namespace UnityEngine
 
 		public static void OpenURL(string url) { openedURLs.Add(url); }
 
-		// Quitting saves the prefs and ends the loop.
+		// Quitting destroys each object, as the engine does when the game ends, then saves the prefs
+		// (their OnDestroy may write some) and ends the loop.
 		public static void Quit()
 		{
+			foreach (GameObject go in Engine.Objects) Engine.Remove(go);
 			PrefStore.SaveAll();
 			Engine.quit = true;
 		}

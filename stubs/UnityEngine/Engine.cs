@@ -242,7 +242,7 @@ namespace UnityEngine
 			else obj.destroyed = true;
 		}
 
-		static void Remove(GameObject go)
+		internal static void Remove(GameObject go)
 		{
 			foreach (Component c in go.components.ToArray())
 			{
