@@ -54,6 +54,7 @@ namespace UnityEngine
 			if (poses.TryGetValue(animation, out pose)) transform.position = pose;
 			return true;
 		}
+
 		public void Blend(string animation) { Play(animation); }
 		public void Stop(string name) { if (clip == name) left = 0; }
 
