@@ -167,6 +167,9 @@ internal static class Scene
 			Popup(Tappable(w[0], null), otziv ? "Info_On_otziv" : "Info_On", otziv ? "Info_otziv" : "Info",
 				Array.ConvertAll(w[1..], name => Engine.Find(name) ?? Tappable(name, null)));
 		}
+		// A purchase's success clip closes the store popup as its closing clip does.
+		Animation store = Engine.Find("Store_Background").GetComponent<Animation>();
+		store.poses["Upgrade_Effect"] = store.poses["Info"];
 		// The lottery comes into view on its default clip and the code moves it away; the picked card
 		// flies to Destination_Loto, just above the middle card.
 		GameObject[] loto = new GameObject[5];

@@ -96,6 +96,10 @@ public class ShopTests
 		Assert.Equal("0", Player.Text("Text_Upgrade_12"));
 		Assert.Equal("0", Player.Text("Text_Upgrade_13"));
 		Assert.Equal(0, (int)Game_Statistic.Purchase_Upgrade);
+		// Weapon 1 at level 5 meets the need of the first two levels.
+		Tap(player, "Icon_Build");
+		for (int i = 0; i < 4; i++) Tap(player, "Build_1");
+		Tap(player, "Icon_Store");
 
 		Tap(player, "Upgrade_1");
 		Assert.Equal("Upgrade 1 (Lvl 0)", Player.Text("Text_Store_Name"));
@@ -103,23 +107,30 @@ public class ShopTests
 		Assert.Equal("1 Weapon 1", Player.Text("Text_Store_Need"));
 		Tap(player, "Buy_Upgrade");
 		Assert.Equal("1", Player.Text("Text_Upgrade_1"));
-		Assert.Equal("0.2", Player.Text("Text_Growt_Sec"));
+		Assert.Equal("1", Player.Text("Text_Growt_Sec"));
 		Assert.Equal("+2", Player.Text("Text_Add_gold_1"));
+		// The purchase closed the popup: a second tap buys nothing until the card opens it again.
+		Tap(player, "Buy_Upgrade");
+		Assert.Equal("1", Player.Text("Text_Upgrade_1"));
+		Tap(player, "Upgrade_1");
+		Assert.Equal("1,000", Player.Text("Text_Store_Cost"));
+		Tap(player, "Buy_Upgrade");
+		Assert.Equal("2", Player.Text("Text_Upgrade_1"));
 
 		Game_Statistic.User_Click = 100;
 		Game_Statistic.Building_Own = 5;
 		BuyUpgrade(player, "Upgrade_12");
 		BuyUpgrade(player, "Upgrade_13");
 		BuyUpgrade(player, "Upgrade_23");
-		Assert.Equal(4, (int)Game_Statistic.Purchase_Upgrade);
+		Assert.Equal(5, (int)Game_Statistic.Purchase_Upgrade);
 		Assert.Equal(1, ObscuredPrefs.GetInt("Level_Upgrade_23", 0));
 		Assert.Empty(Debug.messages);
 
 		player = Play.Restart();
 		player.Wait(1.2f);
-		Assert.Equal("1", Player.Text("Text_Upgrade_1"));
-		Assert.Equal(0.2, Play.Script<Build>("Build_1").Growt, 5);
-		Assert.Equal(2, (double)Game_Statistic.AddGold_For_Click);
+		Assert.Equal("2", Player.Text("Text_Upgrade_1"));
+		Assert.Equal(0.4, Play.Script<Build>("Build_1").Growt, 5);
+		Assert.Equal(4, (double)Game_Statistic.AddGold_For_Click);
 		Assert.Equal(0.02, Game_Statistic.Upgrade_Click, 5);
 		Assert.Equal(1.05, Game_Statistic.Upgrade_Growt, 5);
 		Assert.Equal(1.05, Game_Statistic.Upgrade_Growt_Crystal, 5);
