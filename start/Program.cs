@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Threading;
+using System.Globalization;
 using UnityEngine;
 
 // The start program does the engine's part: it builds a level, runs its frames in real time and takes
@@ -61,9 +62,9 @@ internal static class Program
 		string verb = words.Length > 0 ? words[0] : "";
 		bool found = true;
 		if (verb == "tap" && words.Length == 2) found = player.Tap(words[1]);
-		else if (verb == "drag" && words.Length == 3) found = player.Drag(words[1], float.Parse(words[2]));
+		else if (verb == "drag" && words.Length == 3) found = player.Drag(words[1], float.Parse(words[2], CultureInfo.InvariantCulture));
 		else if (verb == "back") player.Back();
-		else if (verb == "wait" && words.Length == 2) player.Wait(float.Parse(words[1]));
+		else if (verb == "wait" && words.Length == 2) player.Wait(float.Parse(words[1], CultureInfo.InvariantCulture));
 		else if (verb == "text" && words.Length == 2)
 			Console.WriteLine(words[1] + ": " + (Engine.Find(words[1])?.activeInHierarchy == false ? "(hidden)" : Player.Text(words[1]) ?? "(no text)"));
 		else if (verb == "quit") Application.Quit();
