@@ -648,10 +648,9 @@ public class Check_Ach : MonoBehaviour {
 							}
 						}
 						else if (i == 87){
-							// Days and hours are compared independently, and both must pass. For
-							// example, time_in_day 5 with time_in_hour 2 does not meet this tier,
-							// while 4 and 4 does.
-							if (Game_Statistic.time_in_day >= 4 && Game_Statistic.time_in_hour >= 4){
+							// Needs four days and four hours in all. For example, time_in_day 5
+							// with time_in_hour 2 meets this tier, and so do 4 and 4.
+							if (Game_Statistic.time_in_day > 4 || Game_Statistic.time_in_day == 4 && Game_Statistic.time_in_hour >= 4){
 								canWork = true;
 								((GooglePlayGames.PlayGamesPlatform) Social.Active).IncrementAchievement(
 									"ACHIEVEMENT_ID_TIMER", 1, (bool success) => {});
@@ -1000,8 +999,8 @@ public class Check_Ach : MonoBehaviour {
 						}
 						else if (i == 142){
 							// This tier adds five steps to the shared play-time achievement, and
-							// it needs both time_in_day >= 8 and time_in_hour >= 8.
-							if (Game_Statistic.time_in_day >= 8 && Game_Statistic.time_in_hour >= 8){
+							// it needs eight days and eight hours in all.
+							if (Game_Statistic.time_in_day > 8 || Game_Statistic.time_in_day == 8 && Game_Statistic.time_in_hour >= 8){
 								canWork = true;
 								((GooglePlayGames.PlayGamesPlatform) Social.Active).IncrementAchievement(
 									"ACHIEVEMENT_ID_TIMER", 5, (bool success) => {});

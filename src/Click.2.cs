@@ -1623,6 +1623,7 @@ public partial class Click : MonoBehaviour {
 										Text_Max_Store.SetActive(true);
 										Dollar_Info.SetActive(false);
 										Crystal_Info.SetActive(false);
+										DarkCrystal_Info.SetActive(false);
 									}
 								}	
 								
@@ -1640,6 +1641,7 @@ public partial class Click : MonoBehaviour {
 										Text_Max_Store.SetActive(true);
 										Dollar_Info.SetActive(false);
 										Crystal_Info.SetActive(false);
+										DarkCrystal_Info.SetActive(false);
 									}
 								}
 							}
@@ -2110,7 +2112,7 @@ public partial class Click : MonoBehaviour {
 						// decimal. Whole numbers then drop the decimal part; for example, 12.0 is
 						// shown as "12" and 12.5 as "12.5".
 						string Growt_ = Growt.ToString("N", nfi_1);
-						Growt = double.Parse(Growt_);
+						Growt = double.Parse(Growt_, nfi_1);
 						
 						if(Growt % 1 == 0)
 						{				
@@ -2137,7 +2139,7 @@ public partial class Click : MonoBehaviour {
 
 						double Growt_Now = hit.collider.GetComponent<Info>().Build.gameObject.GetComponent<Build>().Growt * (float)hit.collider.GetComponent<Info>().Build.gameObject.GetComponent<Build>().Level_Build * Game_Statistic.Donate_Growt;	
 						string Growt_Now_ = Growt_Now.ToString("N", nfi_1);	
-						Growt_Now = double.Parse(Growt_Now_);
+						Growt_Now = double.Parse(Growt_Now_, nfi_1);
 						
 						if(Growt_Now % 1 == 0)
 						{				

@@ -248,6 +248,12 @@ public partial class Click : MonoBehaviour
     }
     void Start()
     {
+        // nfi_0 formats whole numbers with comma grouping, so 1234567 becomes "1,234,567". nfi_1
+        // keeps one decimal, so 1234.56 becomes "1,234.6".
+        nfi_0.NumberGroupSeparator = ",";
+        nfi_0.NumberDecimalDigits = 0;
+        nfi_1.NumberGroupSeparator = ",";
+        nfi_1.NumberDecimalDigits = 1;
         // In tournament mode (value 1), the tournament entry object is hidden.
         if (Game_Statistic.Tournament == 1)
         {
@@ -375,13 +381,6 @@ public partial class Click : MonoBehaviour
                 Text_Bonus_Switch.GetComponent<TextMesh>().text = "On";
             }
         }
-
-        // nfi_0 formats whole numbers with comma grouping, so 1234567 becomes "1,234,567". nfi_1
-        // keeps one decimal, so 1234.56 becomes "1,234.6".
-        nfi_0.NumberGroupSeparator = ",";
-        nfi_0.NumberDecimalDigits = 0;
-        nfi_1.NumberGroupSeparator = ",";
-        nfi_1.NumberDecimalDigits = 1;
 
         // "N" with nfi_0 rounds the combo and click counters to whole numbers with thousands
         // separators.

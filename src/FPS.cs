@@ -23,7 +23,7 @@ public class FPS : MonoBehaviour
 		_timeleft -= Time.deltaTime;
 		// Adds this frame's rate scaled by time scale; 0.02 s at scale 1 adds 50, and scale 0 adds
 		// nothing.
-		_accum += Time.timeScale/Time.deltaTime;
+		_accum += Time.deltaTime > 0 ? Time.timeScale/Time.deltaTime : 0;
 		++_frames;
 		
 		// Interval ended - update GUI text and start new interval

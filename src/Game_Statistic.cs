@@ -192,23 +192,23 @@ public class Game_Statistic : MonoBehaviour {		//статистика игрок
 			string LL = "" + ObscuredPrefs.GetString("Upgrade_Growt_Crystal","1");
 			
 			// double.Parse throws on a malformed string, and that would abort the rest of Awake.
-			// The values come from Save(), which writes them with the current culture's default
-			// ToString().
-			Upgrade_Click = double.Parse(A);
-			Upgrade_Growt = double.Parse(L);
-			Upgrade_Growt_Crystal = double.Parse(LL);
+			// The values come from Save(), which writes them with the culture's default ToString(),
+			// so the decimal mark is "," or "." as the locale was then; both are read as ".".
+			Upgrade_Click = double.Parse(A.Replace(',', '.'), CultureInfo.InvariantCulture);
+			Upgrade_Growt = double.Parse(L.Replace(',', '.'), CultureInfo.InvariantCulture);
+			Upgrade_Growt_Crystal = double.Parse(LL.Replace(',', '.'), CultureInfo.InvariantCulture);
 			
-			Value_Gold = double.Parse(B);
-			Value_Combo = double.Parse(D);
-			Crystal_Buy = double.Parse(FF);
-			DarkCrystal_Buy = double.Parse(FD);
+			Value_Gold = double.Parse(B.Replace(',', '.'), CultureInfo.InvariantCulture);
+			Value_Combo = double.Parse(D.Replace(',', '.'), CultureInfo.InvariantCulture);
+			Crystal_Buy = double.Parse(FF.Replace(',', '.'), CultureInfo.InvariantCulture);
+			DarkCrystal_Buy = double.Parse(FD.Replace(',', '.'), CultureInfo.InvariantCulture);
 			
-			Value_Crystal = double.Parse(F);
-			Value_DarkCrystal = double.Parse(F_);
-			Total_Score = double.Parse(G);
-			Total_Combo = double.Parse(H);
-			Donate_Growt = double.Parse(I);
-			AddGold_For_Click = double.Parse(A_1);
+			Value_Crystal = double.Parse(F.Replace(',', '.'), CultureInfo.InvariantCulture);
+			Value_DarkCrystal = double.Parse(F_.Replace(',', '.'), CultureInfo.InvariantCulture);
+			Total_Score = double.Parse(G.Replace(',', '.'), CultureInfo.InvariantCulture);
+			Total_Combo = double.Parse(H.Replace(',', '.'), CultureInfo.InvariantCulture);
+			Donate_Growt = double.Parse(I.Replace(',', '.'), CultureInfo.InvariantCulture);
+			AddGold_For_Click = double.Parse(A_1.Replace(',', '.'), CultureInfo.InvariantCulture);
 			
 			Painite = ObscuredPrefs.GetInt("Painite",0);
 			User_Click = ObscuredPrefs.GetInt("User_Click",0);
@@ -265,19 +265,19 @@ public class Game_Statistic : MonoBehaviour {		//статистика игрок
 			string L = "" + PlayerPrefs.GetString("Upgrade_Growt","1");	
 			string LL = "" + PlayerPrefs.GetString("Upgrade_Growt_Crystal","1");
 			
-			Upgrade_Click = double.Parse(A);
-			Upgrade_Growt = double.Parse(L);
-			Upgrade_Growt_Crystal = double.Parse(LL);
+			Upgrade_Click = double.Parse(A.Replace(',', '.'), CultureInfo.InvariantCulture);
+			Upgrade_Growt = double.Parse(L.Replace(',', '.'), CultureInfo.InvariantCulture);
+			Upgrade_Growt_Crystal = double.Parse(LL.Replace(',', '.'), CultureInfo.InvariantCulture);
 			
-			Value_Gold = double.Parse(B);
-			Value_Combo = double.Parse(D);
-			Crystal_Buy = double.Parse(FF);
+			Value_Gold = double.Parse(B.Replace(',', '.'), CultureInfo.InvariantCulture);
+			Value_Combo = double.Parse(D.Replace(',', '.'), CultureInfo.InvariantCulture);
+			Crystal_Buy = double.Parse(FF.Replace(',', '.'), CultureInfo.InvariantCulture);
 			
-			Value_Crystal = double.Parse(F);
-			Total_Score = double.Parse(G);
-			Total_Combo = double.Parse(H);
-			Donate_Growt = double.Parse(I);
-			AddGold_For_Click = double.Parse(A_1);	
+			Value_Crystal = double.Parse(F.Replace(',', '.'), CultureInfo.InvariantCulture);
+			Total_Score = double.Parse(G.Replace(',', '.'), CultureInfo.InvariantCulture);
+			Total_Combo = double.Parse(H.Replace(',', '.'), CultureInfo.InvariantCulture);
+			Donate_Growt = double.Parse(I.Replace(',', '.'), CultureInfo.InvariantCulture);
+			AddGold_For_Click = double.Parse(A_1.Replace(',', '.'), CultureInfo.InvariantCulture);	
 			
 			User_Click = PlayerPrefs.GetInt("User_Click",0);
 			Building_Own = PlayerPrefs.GetInt("Building_Own",0);
@@ -388,8 +388,6 @@ public class Game_Statistic : MonoBehaviour {		//статистика игрок
 		Text_Growt_Sec.GetComponent<TextMesh>().text = "" + Gold_Growt_Sec.ToString ("N", nfi_1);
 		User_Text_Growt_Crystals.GetComponent<TextMesh>().text = "" + Crystal_Growt_Sec.ToString ("N", nfi_1);
 
-		GrowtCheck();
-		
 		TVC.text = "" + Value_Crystal.ToString ("N",nfi_0);
 		
 		Invoke("Check_Add_Gold",0.1f);
@@ -514,6 +512,9 @@ public class Game_Statistic : MonoBehaviour {		//статистика игрок
 			Text_Timer_Growt.SetActive(false);
 			Donate_Growt = 1;
 		}
+		
+		// After the boost branches, so the permanent marker 555 is already the multiplier 2.
+		GrowtCheck();
 		
 		
 		
@@ -791,10 +792,10 @@ public class Game_Statistic : MonoBehaviour {		//статистика игрок
 		Gold_Growt_Sec_ = Donate_Growt * Gold_Growt_Sec_ * Upgrade_Growt;
 
 		string S1 = Gold_Growt_Sec_.ToString ("N",nfi_1);
-		// Parsing the "N"-formatted text back rounds the rate to one decimal. This relies on
-		// double.Parse reading the "," group separator under the current culture. Example: 1234.56
-		// gives "1,234.6", which is read back as 1234.6.
-		Gold_Growt_Sec_ = double.Parse (S1);
+		// Parsing the "N"-formatted text back rounds the rate to one decimal. It is read with
+		// nfi_1, which wrote it, whatever the device culture. Example: 1234.56 gives "1,234.6",
+		// which is read back as 1234.6.
+		Gold_Growt_Sec_ = double.Parse (S1, nfi_1);
 		
 		// A whole-number rate is shown without a decimal. Example: 40.0 is shown as "40", while
 		// 40.5 is shown as "40.5".
@@ -830,7 +831,7 @@ public class Game_Statistic : MonoBehaviour {		//статистика игрок
 		Crystal_Growt_Sec_ = Donate_Growt * Crystal_Growt_Sec_ * Upgrade_Growt_Crystal;
 
 		string S1 = Crystal_Growt_Sec_.ToString ("N",nfi_1);
-		Crystal_Growt_Sec_ = double.Parse (S1);
+		Crystal_Growt_Sec_ = double.Parse (S1, nfi_1);
 
 		Crystal_Growt_Sec = Crystal_Growt_Sec_;
 		Crystal_Growt_Sec_ = 0;
@@ -861,7 +862,7 @@ public class Game_Statistic : MonoBehaviour {		//статистика игрок
 		
 		
 		// Doubles are saved as strings through ToString(). Awake parses them back with
-		// double.Parse under the same culture.
+		// double.Parse, reading either decimal mark.
 		string A = Value_Gold.ToString ();
 		string A_Crystal = Crystal_Buy.ToString ();
 		string A_DarkCrystal = DarkCrystal_Buy.ToString ();
@@ -971,7 +972,7 @@ public class Game_Statistic : MonoBehaviour {		//статистика игрок
 			// decimal. Example: 1 + 0.05 × 200 = 11.
 			double I =  AddGold_For_Click + Upgrade_Click * Gold_Growt_Sec;
 			string S1 = I.ToString ("N",nfi_1);
-			I = double.Parse (S1);
+			I = double.Parse (S1, nfi_1);
 			
 			if(I % 1 == 0) { 
 				TM.text = "+"+I.ToString ("N",nfi_0);

@@ -83,7 +83,7 @@ public class TestSave : MonoBehaviour , OnStateLoadedListener {
 		{
 
 
-			numberFloat = (int)System.BitConverter.ToSingle(data, 0);
+			numberFloat = System.BitConverter.ToSingle(data, 0);
 			textTest.GetComponent<TextMesh>().text = "" + numberFloat;
 			
 		}

@@ -234,6 +234,8 @@ public class Upgrade : MonoBehaviour {
 			Level_Upgrade = PlayerPrefs.GetInt("Level_Upgrade_" + Number_Upgrade, 0);
 			ObscuredPrefs.SetInt("Level_Upgrade_" + Number_Upgrade, Level_Upgrade);
 		}
+		// The colours below compare against the cost and requirement of this level.
+		CostNeed();
 		
 		if (Color_Change_Check_Max == false)
 		{

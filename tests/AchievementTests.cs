@@ -115,7 +115,7 @@ public class AchievementTests
 		player.Wait(1);
 		Assert.True(player.Tap("Load"));
 		player.Frame();
-		Assert.Equal("2", Player.Text("textTest"));
+		Assert.Equal("" + saved, Player.Text("textTest"));
 		Assert.Empty(Debug.messages);
 	}
 }

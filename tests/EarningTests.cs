@@ -120,6 +120,33 @@ public class EarningTests
 	}
 
 	[Fact]
+	public void UnderACommaLocaleASaveWrittenWithAPointLoadsAndIncomeAndClickGainAreWorkedOut()
+	{
+		CultureInfo before = CultureInfo.CurrentCulture;
+		CultureInfo.CurrentCulture = new CultureInfo("ru-RU");
+		try
+		{
+			Player player = StartOn(() =>
+			{
+				ObscuredPrefs.SetString("Value_Gold", "1234.25");
+				ObscuredPrefs.SetString("Upgrade_Click", "0.5");
+				ObscuredPrefs.SetFloat("Level_Build_2", 3);
+				ObscuredPrefs.SetFloat("Level_Build_15", 1);
+			});
+			Assert.Equal("1,234", Player.Text("Text_Value_Gold"));
+			player.Wait(1.2f);
+			Assert.Equal("1.5", Player.Text("Text_Growt_Sec"));
+			Assert.Equal("1", Player.Text("User_Text_Growt_Crystals"));
+			Assert.Equal("+1.8", Player.Text("Text_Add_gold_1"));
+			player.Tap("Icon_Build");
+			player.Tap("Info_2");
+			Assert.Equal("1.5", Player.Text("Text_Info_Now"));
+			Assert.Empty(Debug.messages);
+		}
+		finally { CultureInfo.CurrentCulture = before; }
+	}
+
+	[Fact]
 	public void PlayTimeRollsOverIntoDaysAndTheStatsTabShowsItAndTheTotals()
 	{
 		Player player = StartOn(() =>

@@ -92,6 +92,12 @@ public class ServiceTests
 		Assert.Equal(new[] { "FPS: 50.00" }, GUI.labels);
 		new Player(0.04f).Wait(1.2f);
 		Assert.Equal(new[] { "FPS: 25.00" }, GUI.labels);
+		// Frames at time scale 0 add no rate and no time: 13 frames at 25 and 5 paused ones give 18.06.
+		Time.timeScale = 0;
+		new Player(0.04f).Wait(0.2f);
+		Time.timeScale = 1;
+		new Player(0.04f).Wait(0.5f);
+		Assert.Equal(new[] { "FPS: 18.06" }, GUI.labels);
 	}
 
 	[Fact]
