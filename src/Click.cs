@@ -295,14 +295,14 @@ public partial class Click : MonoBehaviour
             // These checks overwrite the text in sequence, so the last matching case wins and adds
             // a leading zero to each single-digit part. For example, 1 h, 5 min and 7 s becomes
             // "1:05:07". The hour is never padded.
-            if (Game_Statistic.need_loto_sec <= 9)
+            if (Game_Statistic.need_loto_sec < 9.5f)
             {
                 Text_Time.GetComponent<TextMesh>().text = "" + Game_Statistic.need_loto_hour + ":" + Game_Statistic.need_loto_min + ":0" + Game_Statistic.need_loto_sec.ToString("N", nfi_0);
             }
             if (Game_Statistic.need_loto_min <= 9)
             {
                 Text_Time.GetComponent<TextMesh>().text = "" + Game_Statistic.need_loto_hour + ":0" + Game_Statistic.need_loto_min + ":" + Game_Statistic.need_loto_sec.ToString("N", nfi_0);
-                if (Game_Statistic.need_loto_sec <= 9)
+                if (Game_Statistic.need_loto_sec < 9.5f)
                 {
                     Text_Time.GetComponent<TextMesh>().text = "" + Game_Statistic.need_loto_hour + ":0" + Game_Statistic.need_loto_min + ":0" + Game_Statistic.need_loto_sec.ToString("N", nfi_0);
                 }
