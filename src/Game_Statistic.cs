@@ -192,23 +192,22 @@ public class Game_Statistic : MonoBehaviour {		//статистика игрок
 			string LL = "" + ObscuredPrefs.GetString("Upgrade_Growt_Crystal","1");
 			
 			// double.Parse throws on a malformed string, and that would abort the rest of Awake.
-			// The values come from Save(), which writes them with the culture's default ToString(),
-			// so the decimal mark is "," or "." as the locale was then; both are read as ".".
-			Upgrade_Click = double.Parse(A.Replace(',', '.'), CultureInfo.InvariantCulture);
-			Upgrade_Growt = double.Parse(L.Replace(',', '.'), CultureInfo.InvariantCulture);
-			Upgrade_Growt_Crystal = double.Parse(LL.Replace(',', '.'), CultureInfo.InvariantCulture);
+			// The values come from Save(); Parse_Saved reads them whatever the locale now.
+			Upgrade_Click = Parse_Saved(A);
+			Upgrade_Growt = Parse_Saved(L);
+			Upgrade_Growt_Crystal = Parse_Saved(LL);
 			
-			Value_Gold = double.Parse(B.Replace(',', '.'), CultureInfo.InvariantCulture);
-			Value_Combo = double.Parse(D.Replace(',', '.'), CultureInfo.InvariantCulture);
-			Crystal_Buy = double.Parse(FF.Replace(',', '.'), CultureInfo.InvariantCulture);
-			DarkCrystal_Buy = double.Parse(FD.Replace(',', '.'), CultureInfo.InvariantCulture);
+			Value_Gold = Parse_Saved(B);
+			Value_Combo = Parse_Saved(D);
+			Crystal_Buy = Parse_Saved(FF);
+			DarkCrystal_Buy = Parse_Saved(FD);
 			
-			Value_Crystal = double.Parse(F.Replace(',', '.'), CultureInfo.InvariantCulture);
-			Value_DarkCrystal = double.Parse(F_.Replace(',', '.'), CultureInfo.InvariantCulture);
-			Total_Score = double.Parse(G.Replace(',', '.'), CultureInfo.InvariantCulture);
-			Total_Combo = double.Parse(H.Replace(',', '.'), CultureInfo.InvariantCulture);
-			Donate_Growt = double.Parse(I.Replace(',', '.'), CultureInfo.InvariantCulture);
-			AddGold_For_Click = double.Parse(A_1.Replace(',', '.'), CultureInfo.InvariantCulture);
+			Value_Crystal = Parse_Saved(F);
+			Value_DarkCrystal = Parse_Saved(F_);
+			Total_Score = Parse_Saved(G);
+			Total_Combo = Parse_Saved(H);
+			Donate_Growt = Parse_Saved(I);
+			AddGold_For_Click = Parse_Saved(A_1);
 			
 			Painite = ObscuredPrefs.GetInt("Painite",0);
 			User_Click = ObscuredPrefs.GetInt("User_Click",0);
@@ -265,19 +264,19 @@ public class Game_Statistic : MonoBehaviour {		//статистика игрок
 			string L = "" + PlayerPrefs.GetString("Upgrade_Growt","1");	
 			string LL = "" + PlayerPrefs.GetString("Upgrade_Growt_Crystal","1");
 			
-			Upgrade_Click = double.Parse(A.Replace(',', '.'), CultureInfo.InvariantCulture);
-			Upgrade_Growt = double.Parse(L.Replace(',', '.'), CultureInfo.InvariantCulture);
-			Upgrade_Growt_Crystal = double.Parse(LL.Replace(',', '.'), CultureInfo.InvariantCulture);
+			Upgrade_Click = Parse_Saved(A);
+			Upgrade_Growt = Parse_Saved(L);
+			Upgrade_Growt_Crystal = Parse_Saved(LL);
 			
-			Value_Gold = double.Parse(B.Replace(',', '.'), CultureInfo.InvariantCulture);
-			Value_Combo = double.Parse(D.Replace(',', '.'), CultureInfo.InvariantCulture);
-			Crystal_Buy = double.Parse(FF.Replace(',', '.'), CultureInfo.InvariantCulture);
+			Value_Gold = Parse_Saved(B);
+			Value_Combo = Parse_Saved(D);
+			Crystal_Buy = Parse_Saved(FF);
 			
-			Value_Crystal = double.Parse(F.Replace(',', '.'), CultureInfo.InvariantCulture);
-			Total_Score = double.Parse(G.Replace(',', '.'), CultureInfo.InvariantCulture);
-			Total_Combo = double.Parse(H.Replace(',', '.'), CultureInfo.InvariantCulture);
-			Donate_Growt = double.Parse(I.Replace(',', '.'), CultureInfo.InvariantCulture);
-			AddGold_For_Click = double.Parse(A_1.Replace(',', '.'), CultureInfo.InvariantCulture);	
+			Value_Crystal = Parse_Saved(F);
+			Total_Score = Parse_Saved(G);
+			Total_Combo = Parse_Saved(H);
+			Donate_Growt = Parse_Saved(I);
+			AddGold_For_Click = Parse_Saved(A_1);	
 			
 			User_Click = PlayerPrefs.GetInt("User_Click",0);
 			Building_Own = PlayerPrefs.GetInt("Building_Own",0);
@@ -334,6 +333,12 @@ public class Game_Statistic : MonoBehaviour {		//статистика игрок
 
 		}
 		
+	}
+	
+	// Save() writes doubles with the culture's default ToString(), so the decimal mark is "," or
+	// "." as the locale was then; both are read as ".".
+	static double Parse_Saved(string S) {
+		return double.Parse(S.Replace(',', '.'), CultureInfo.InvariantCulture);
 	}
 	
     
@@ -862,7 +867,7 @@ public class Game_Statistic : MonoBehaviour {		//статистика игрок
 		
 		
 		// Doubles are saved as strings through ToString(). Awake parses them back with
-		// double.Parse, reading either decimal mark.
+		// Parse_Saved, reading either decimal mark.
 		string A = Value_Gold.ToString ();
 		string A_Crystal = Crystal_Buy.ToString ();
 		string A_DarkCrystal = DarkCrystal_Buy.ToString ();
