@@ -220,7 +220,7 @@ internal static class Scene
 		foreach (GameObject r in researches) r.GetComponent<Research>().MainCamera = cam;
 
 		click.Build_Massiv = builds;
-		// Weapons 1-14 yield gold, 15-24 crystals (the info popup's currency icon, Click.2.cs).
+		// Weapons 1-14 yield gold, 15-24 crystals (the info popup's currency icon, Click.Update.cs).
 		gs.Build_Massiv = builds[..14];
 		gs.Build_Crystal_Massiv = builds[14..];
 		for (int n = 1; n <= 24; n++)
