@@ -72,9 +72,9 @@ public partial class Click : MonoBehaviour {
 			
 			// The best combo is recorded before speed_click_value is zeroed further down; swapping
 			// the order would always store zero.
-			if(speed_click_value> (int)Game_Statistic.Max_Combo) {
+			if(speed_click_value> Game_Statistic.Max_Combo) {
 				Game_Statistic.Max_Combo = speed_click_value;		
-				ObscuredPrefs.SetInt("Max_Combo",(int)Game_Statistic.Max_Combo);
+				ObscuredPrefs.SetInt("Max_Combo",Game_Statistic.Max_Combo);
 			}		
 			
 			/*==Закрытие бонуса

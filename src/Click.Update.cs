@@ -220,7 +220,7 @@ public partial class Click : MonoBehaviour {
 					Check_Click_Object = hit.collider.gameObject;
 				}
 				if(hit.collider.tag == "Build" || hit.collider.tag == "Panel_Ramka" || hit.collider.tag == "Info" || hit.collider.tag == "Upgrade" || hit.collider.tag == "Menu_Button" ||
-				hit.collider.tag == "Ach" || (hit.collider.tag == "ResearchList" && (bool)Game_Statistic.Research_anim == false) || hit.collider.tag == "Block_Research")
+				hit.collider.tag == "Ach" || (hit.collider.tag == "ResearchList" && Game_Statistic.Research_anim == false) || hit.collider.tag == "Block_Research")
 				{
 					isScrolling = true;
 					lastMousePos = Input.mousePosition;
@@ -247,7 +247,7 @@ public partial class Click : MonoBehaviour {
 		// count in the same frame. Game_Statistic.fingerTouch limits how many finger indices are
 		// accepted; the multi-touch purchase raises it to 2.
 		for (int i = 0;  i < Input.touchCount; i++) {
-		if(Input.GetTouch(i).phase.Equals(TouchPhase.Began) && i < (int) Game_Statistic.fingerTouch)
+		if(Input.GetTouch(i).phase.Equals(TouchPhase.Began) && i < Game_Statistic.fingerTouch)
 		{	
 			Ray TouchBeganPoint = Camera.main.ScreenPointToRay(Input.GetTouch(i).position);
 				if (Physics.Raycast(TouchBeganPoint, out hit))
@@ -291,7 +291,7 @@ public partial class Click : MonoBehaviour {
 						// Reloading time_speed on every tap resets the combo's time window; the
 						// time-combo purchase sets it to 0.6. speed_click_value is the combo
 						// counter that picks the passive bonus bands above.
-						time_speed = (float)Game_Statistic.time_speed;
+						time_speed = Game_Statistic.time_speed;
 						speed_click_value++;	
 						
 						// Each band moves the combo bar by a step sized to the band's length, so
@@ -357,7 +357,7 @@ public partial class Click : MonoBehaviour {
 							// The white/green swap happens only once per streak, the first time
 							// this combo passes the stored best. After that the value text is no
 							// longer white.
-							if(speed_click_value > (int)Game_Statistic.Max_Combo && Text_Combo_Value.renderer.material.color == Color.white)
+							if(speed_click_value > Game_Statistic.Max_Combo && Text_Combo_Value.renderer.material.color == Color.white)
 							{
 								Text_Combo_Value.renderer.material.color = Color.green;
 								Text_BestCombo_Value.renderer.material.color = Color.white;
@@ -485,7 +485,7 @@ public partial class Click : MonoBehaviour {
 							
 							// Whenever the tab colours are reset, the lottery tab is coloured
 							// green rather than white while a free lottery play is available.
-							if((int)Game_Statistic.Bonus_loto_active == 1)
+							if(Game_Statistic.Bonus_loto_active == 1)
 							{
 								TREAL.color = Color.green;		
 							}
@@ -659,7 +659,7 @@ public partial class Click : MonoBehaviour {
 							TMENU.color = Color.white;
 							TRESEARCH.color = Color.white;
 							
-							if((int)Game_Statistic.Bonus_loto_active == 1)
+							if(Game_Statistic.Bonus_loto_active == 1)
 							{
 								TREAL.color = Color.green;
 							}
@@ -817,7 +817,7 @@ public partial class Click : MonoBehaviour {
 							TSTATS.color = Color.white;
 							TMENU.color = Color.white;
 							
-							if((int)Game_Statistic.Bonus_loto_active == 1)
+							if(Game_Statistic.Bonus_loto_active == 1)
 							{
 								TREAL.color = Color.green;
 							}
@@ -975,7 +975,7 @@ public partial class Click : MonoBehaviour {
 							TMENU.color = Color.white;
 							TRESEARCH.color = Color.white;
 							
-							if((int)Game_Statistic.Bonus_loto_active == 1)
+							if(Game_Statistic.Bonus_loto_active == 1)
 							{
 								TREAL.color = Color.green;
 							}
@@ -1253,7 +1253,7 @@ public partial class Click : MonoBehaviour {
 								}
 							}
 							
-							if((int)Game_Statistic.Bonus_loto_active == 1)
+							if(Game_Statistic.Bonus_loto_active == 1)
 							{
 								TREAL.color = Color.green;
 							}
@@ -1278,7 +1278,7 @@ public partial class Click : MonoBehaviour {
 							TSTATS.color = Color.white;
 							TMENU.color = Color.yellow;
 							
-							if((int)Game_Statistic.Bonus_loto_active == 1)
+							if(Game_Statistic.Bonus_loto_active == 1)
 							{
 								TREAL.color = Color.green;
 							}
@@ -1873,7 +1873,7 @@ public partial class Click : MonoBehaviour {
 						
 						if(r.CurrentLevel != 4)
 						{
-							if(Game_Statistic.Value_Combo >= r.CurrentCost && (bool)Game_Statistic.Research_anim == false)
+							if(Game_Statistic.Value_Combo >= r.CurrentCost && Game_Statistic.Research_anim == false)
 							{
 								Game_Statistic.Value_Combo -= r.CurrentCost;
 								TVC.text = "" + Game_Statistic.Value_Combo.ToString("N", nfi_0);	
@@ -1953,7 +1953,7 @@ public partial class Click : MonoBehaviour {
 						// Ordinary upgrades need all of these: level below 5, the linked weapon at
 						// the required level, and enough of the currency for that number's range.
 						// The ranges are the same as the icon choice when the card opened.
-						if((bu.Number_Upgrade < 11 && (int)bu.Level_Upgrade < 5 && (float)bu.Build.GetComponent<Build>().Level_Build >= (int)bu.Need_Lvl_Upgrade && Game_Statistic.Value_Gold >= bu.Cost_Upgrade) || ((bu.Number_Upgrade == 11 || bu.Number_Upgrade >=14) && bu.Number_Upgrade < 23 && (int)bu.Level_Upgrade < 5 && (float)bu.Build.GetComponent<Build>().Level_Build >= (int)bu.Need_Lvl_Upgrade && Game_Statistic.Value_Crystal >= bu.Cost_Upgrade) || (bu.Number_Upgrade > 23 && (int)bu.Level_Upgrade < 5 && (float)bu.Build.GetComponent<Build>().Level_Build >= (int)bu.Need_Lvl_Upgrade && Game_Statistic.Value_DarkCrystal >= bu.Cost_Upgrade))
+						if((bu.Number_Upgrade < 11 && bu.Level_Upgrade < 5 && bu.Build.GetComponent<Build>().Level_Build >= bu.Need_Lvl_Upgrade && Game_Statistic.Value_Gold >= bu.Cost_Upgrade) || ((bu.Number_Upgrade == 11 || bu.Number_Upgrade >=14) && bu.Number_Upgrade < 23 && bu.Level_Upgrade < 5 && bu.Build.GetComponent<Build>().Level_Build >= bu.Need_Lvl_Upgrade && Game_Statistic.Value_Crystal >= bu.Cost_Upgrade) || (bu.Number_Upgrade > 23 && bu.Level_Upgrade < 5 && bu.Build.GetComponent<Build>().Level_Build >= bu.Need_Lvl_Upgrade && Game_Statistic.Value_DarkCrystal >= bu.Cost_Upgrade))
 						{
 							if(bu.Number_Upgrade < 11)
 							{
@@ -1997,7 +1997,7 @@ public partial class Click : MonoBehaviour {
 							// popup. The back button must not try to close it again.
 							Panel_Open_Store = false;
 						}
-						else if(bu.Number_Upgrade == 12 && (int)bu.Level_Upgrade < 10 && (int)Game_Statistic.User_Click >= (int)bu.Need_Lvl_Upgrade && (double)Game_Statistic.Value_Gold >= (double)bu.Cost_Upgrade)
+						else if(bu.Number_Upgrade == 12 && bu.Level_Upgrade < 10 && Game_Statistic.User_Click >= bu.Need_Lvl_Upgrade && Game_Statistic.Value_Gold >= bu.Cost_Upgrade)
 						{ 		
 							Game_Statistic.Upgrade_Click += 0.02f;
 							string upgrade_click = Game_Statistic.Upgrade_Click.ToString();	
@@ -2016,7 +2016,7 @@ public partial class Click : MonoBehaviour {
 							GS.Save();
 							Panel_Open_Store = false;	
 						}
-						else if(bu.Number_Upgrade == 13 && (int)bu.Level_Upgrade < 20 && (int)Game_Statistic.Building_Own >= (int)bu.Need_Lvl_Upgrade && (double)Game_Statistic.Value_Gold >= (double)bu.Cost_Upgrade)
+						else if(bu.Number_Upgrade == 13 && bu.Level_Upgrade < 20 && Game_Statistic.Building_Own >= bu.Need_Lvl_Upgrade && Game_Statistic.Value_Gold >= bu.Cost_Upgrade)
 						{ 	
 							// The step is picked from the level before the increment. For example,
 							// buying level 5 to 6 adds 0.10.
@@ -2054,7 +2054,7 @@ public partial class Click : MonoBehaviour {
 							GS.Save();		
 							Panel_Open_Store = false;
 						}
-						else if(bu.Number_Upgrade == 23 && (int)bu.Level_Upgrade < 20 && (int)Game_Statistic.Building_Own >= (int)bu.Need_Lvl_Upgrade && (double)Game_Statistic.Value_Crystal >= (double)bu.Cost_Upgrade)
+						else if(bu.Number_Upgrade == 23 && bu.Level_Upgrade < 20 && Game_Statistic.Building_Own >= bu.Need_Lvl_Upgrade && Game_Statistic.Value_Crystal >= bu.Cost_Upgrade)
 						{ 	
 							if(bu.Level_Upgrade < 5)
 							{
@@ -2137,7 +2137,7 @@ public partial class Click : MonoBehaviour {
 							}													
 						}
 
-						double Growt_Now = hit.collider.GetComponent<Info>().Build.gameObject.GetComponent<Build>().Growt * (float)hit.collider.GetComponent<Info>().Build.gameObject.GetComponent<Build>().Level_Build * Game_Statistic.Donate_Growt;	
+						double Growt_Now = hit.collider.GetComponent<Info>().Build.gameObject.GetComponent<Build>().Growt * hit.collider.GetComponent<Info>().Build.gameObject.GetComponent<Build>().Level_Build * Game_Statistic.Donate_Growt;	
 						string Growt_Now_ = Growt_Now.ToString("N", nfi_1);	
 						Growt_Now = double.Parse(Growt_Now_, nfi_1);
 						
@@ -2174,7 +2174,7 @@ public partial class Click : MonoBehaviour {
 						// cooldown and saves the flag. Otherwise a play costs 20 Painite. The
 						// button colour is set again afterwards to show whether another paid play
 						// is affordable.
-						if((int)Game_Statistic.Bonus_loto_active == 1)
+						if(Game_Statistic.Bonus_loto_active == 1)
 						{
 							Loto_Background.animation.Play();
 							
@@ -2191,7 +2191,7 @@ public partial class Click : MonoBehaviour {
 							Icon_Loto_Painite.SetActive(true);
 							Text_Play_loto.transform.localPosition = new Vector3(-0.3630505f, 0.007049726f, 0.0183246f);
 						}
-						else if((int)Game_Statistic.Painite >= 20)
+						else if(Game_Statistic.Painite >= 20)
 						{			
 							Loto_Background.animation.Play();
 							Game_Statistic.Painite -= 20;
@@ -2201,7 +2201,7 @@ public partial class Click : MonoBehaviour {
 							GetComponent<Painite>().Text_Painite.GetComponent<TextMesh>().text = "" + Game_Statistic.Painite.ToString("N", nfi_0);	
 						}	
 						
-						if((int)Game_Statistic.Painite >= 20)
+						if(Game_Statistic.Painite >= 20)
 						{
 							Play_Roulette_Button.GetComponent<SpriteRenderer>().color = new Color(0.34f, 0.84f, 0.59f);
 						}
@@ -2239,7 +2239,7 @@ public partial class Click : MonoBehaviour {
 						
 						// Prize type is 1–3 (combo, money, crystal), plus 4 (weapon) once at least
 						// one weapon is owned. Range's upper bound is exclusive.
-						if((int)Game_Statistic.Building_Own > 0)
+						if(Game_Statistic.Building_Own > 0)
 						{
 							Random_loto = UnityEngine.Random.Range(1, 5);
 						}
@@ -2340,17 +2340,17 @@ public partial class Click : MonoBehaviour {
 									// divided by a random factor, plus a random number of seconds
 									// of crystal income. For example, with 6,000,000 gold/s, no
 									// crystal income and a factor of 6, the prize is 2/6 ≈ 0.33.
-									Bonus_Loto_Award = (double)Game_Statistic.Gold_Growt_Sec/(3000000*(UnityEngine.Random.Range(6, 12))) + (double)Game_Statistic.Crystal_Growt_Sec*(UnityEngine.Random.Range(300, 501));		
+									Bonus_Loto_Award = Game_Statistic.Gold_Growt_Sec/(3000000*(UnityEngine.Random.Range(6, 12))) + Game_Statistic.Crystal_Growt_Sec*(UnityEngine.Random.Range(300, 501));		
 									Invoke("Bonus_Loto_Crystal", 2);	
 								}
 								else if(Random_loto_need <= 90)	
 								{		
-									Bonus_Loto_Award = (double)Game_Statistic.Gold_Growt_Sec/(3000000*(UnityEngine.Random.Range(2, 6))) + (double)Game_Statistic.Crystal_Growt_Sec*(UnityEngine.Random.Range(500, 1501));		
+									Bonus_Loto_Award = Game_Statistic.Gold_Growt_Sec/(3000000*(UnityEngine.Random.Range(2, 6))) + Game_Statistic.Crystal_Growt_Sec*(UnityEngine.Random.Range(500, 1501));		
 									Invoke("Bonus_Loto_Crystal", 2);	
 								}
 								else if(Random_loto_need > 90)	
 								{
-									Bonus_Loto_Award = (double)Game_Statistic.Gold_Growt_Sec/(3000000*(UnityEngine.Random.Range(1, 2))) + (double)Game_Statistic.Crystal_Growt_Sec*(UnityEngine.Random.Range(1500, 3001));		
+									Bonus_Loto_Award = Game_Statistic.Gold_Growt_Sec/(3000000*(UnityEngine.Random.Range(1, 2))) + Game_Statistic.Crystal_Growt_Sec*(UnityEngine.Random.Range(1500, 3001));		
 									Invoke("Bonus_Loto_Crystal", 2);		
 								}	
 
@@ -2423,7 +2423,7 @@ public partial class Click : MonoBehaviour {
 											// − 1. Subtracting 1 makes it an index into
 											// Build_Massiv, whose order must follow weapon
 											// numbers.
-											int Random_weapon = UnityEngine.Random.Range(1, (int)Game_Statistic.better_weapon);			
+											int Random_weapon = UnityEngine.Random.Range(1, Game_Statistic.better_weapon);			
 											Build next = Build_Massiv[Random_weapon - 1].GetComponent<Build>();
 											
 											a.award.GetComponent<SpriteRenderer>().sprite = next.Image.GetComponent<SpriteRenderer>().sprite;
@@ -2831,15 +2831,15 @@ public partial class Click : MonoBehaviour {
 						// one after another, each starting only if the previous one succeeded, and
 						// the board opens at the end. In normal mode the tap opens the mode
 						// chooser instead.
-						if ((int)Game_Statistic.Tournament == 1)
+						if (Game_Statistic.Tournament == 1)
 						{
 							if(Social.localUser.authenticated)
 							{
-								Social.ReportScore((int)Game_Statistic.User_Click, "YOUR_LEADERBOARD_CLICKS_ID", (bool success) => {
+								Social.ReportScore(Game_Statistic.User_Click, "YOUR_LEADERBOARD_CLICKS_ID", (bool success) => {
 									if (success) {
-										Social.ReportScore((int)Game_Statistic.Max_Combo, "YOUR_LEADERBOARD_COMBO_ID", (bool success2) => {
+										Social.ReportScore(Game_Statistic.Max_Combo, "YOUR_LEADERBOARD_COMBO_ID", (bool success2) => {
 											if (success2) {
-												Social.ReportScore((int)Game_Statistic.Building_Own, "YOUR_LEADERBOARD_WEAPONS_ID", (bool success3) => {
+												Social.ReportScore(Game_Statistic.Building_Own, "YOUR_LEADERBOARD_WEAPONS_ID", (bool success3) => {
 													if (success3) {
 														Social.ShowLeaderboardUI();
 													}
@@ -2938,7 +2938,7 @@ public partial class Click : MonoBehaviour {
 						Panel_Open_Sound = true;
 						Sound_Background.animation.Play("Info_On");
 						
-						if((int)Game_Statistic.Music == 0)
+						if(Game_Statistic.Music == 0)
 						{
 							if(Language_Control.Selected_Language == "Rus")
 							{
@@ -2961,7 +2961,7 @@ public partial class Click : MonoBehaviour {
 							}
 						}
 					}
-					else if(hit.collider.name == "Tournament" && (int)Game_Statistic.Tournament == 0)
+					else if(hit.collider.name == "Tournament" && Game_Statistic.Tournament == 0)
 					{
 						Game_Statistic.Tournament = 1;
 						ObscuredPrefs.SetInt("Tournament", 1);
@@ -3008,7 +3008,7 @@ public partial class Click : MonoBehaviour {
 						
 						foreach(GameObject Upgrade_ in GameObject.FindGameObjectsWithTag("Upgrade"))
 						{
-							if((bool)Upgrade_.GetComponent<Upgrade>())
+							if(Upgrade_.GetComponent<Upgrade>())
 							{
 								ObscuredPrefs.SetInt("Level_Upgrade_" + Upgrade_.GetComponent<Upgrade>().Number_Upgrade, 0);
 							}
@@ -3038,7 +3038,7 @@ public partial class Click : MonoBehaviour {
 						// Opening a premium popup first colours its buttons by affordability. The
 						// prices are 150 for the screen option, 20 for one hour and 500 for the
 						// permanent version.
-						if((int)Game_Statistic.Painite >= 150)
+						if(Game_Statistic.Painite >= 150)
 						{
 							Buy_Screen_Button.GetComponent<SpriteRenderer>().color = new Color(0.35f, 0.85f, 0.59f);
 						}
@@ -3052,7 +3052,7 @@ public partial class Click : MonoBehaviour {
 					}
 					else if(hit.collider.name == "Buy_Multi")
 					{
-						if((int)Game_Statistic.Painite >= 20)
+						if(Game_Statistic.Painite >= 20)
 						{
 							Buy_Multi_Button.GetComponent<SpriteRenderer>().color = new Color(0.35f, 0.85f, 0.59f);
 						}
@@ -3061,7 +3061,7 @@ public partial class Click : MonoBehaviour {
 							Buy_Multi_Button.GetComponent<SpriteRenderer>().color = new Color(1f, 0.43f, 0.43f);
 						}
 						
-						if((int)Game_Statistic.Painite >= 500)
+						if(Game_Statistic.Painite >= 500)
 						{
 							Buy_Multi_Button_Forever.GetComponent<SpriteRenderer>().color = new Color(0.35f, 0.85f, 0.59f);
 						}
@@ -3075,7 +3075,7 @@ public partial class Click : MonoBehaviour {
 					}
 					else if(hit.collider.name == "Buy_Double_Growt")
 					{					
-						if((int)Game_Statistic.Painite >= 20)
+						if(Game_Statistic.Painite >= 20)
 						{
 							Buy_Growt_Button.GetComponent<SpriteRenderer>().color = new Color(0.35f, 0.85f, 0.59f);
 						}
@@ -3084,7 +3084,7 @@ public partial class Click : MonoBehaviour {
 							Buy_Growt_Button.GetComponent<SpriteRenderer>().color = new Color(1f, 0.43f, 0.43f);
 						}
 						
-						if((int)Game_Statistic.Painite >= 500)
+						if(Game_Statistic.Painite >= 500)
 						{
 							Buy_Growt_Button_Forever.GetComponent<SpriteRenderer>().color = new Color(0.35f, 0.85f, 0.59f);
 						}
@@ -3098,7 +3098,7 @@ public partial class Click : MonoBehaviour {
 					}
 					else if(hit.collider.name == "Buy_Time_Combo")
 					{					
-						if((int)Game_Statistic.Painite >= 20)
+						if(Game_Statistic.Painite >= 20)
 						{
 							Buy_Time_Button.GetComponent<SpriteRenderer>().color = new Color(0.35f, 0.85f, 0.59f);
 						}
@@ -3107,7 +3107,7 @@ public partial class Click : MonoBehaviour {
 							Buy_Time_Button.GetComponent<SpriteRenderer>().color = new Color(1f, 0.43f, 0.43f);
 						}
 						
-						if((int)Game_Statistic.Painite >= 500)
+						if(Game_Statistic.Painite >= 500)
 						{
 							Buy_Time_Button_Forever.GetComponent<SpriteRenderer>().color = new Color(0.35f, 0.85f, 0.59f);
 						}
@@ -3121,7 +3121,7 @@ public partial class Click : MonoBehaviour {
 					}
 					else if(hit.collider.name == "Buy_Double_Combo")
 					{					
-						if((int)Game_Statistic.Painite >= 20)
+						if(Game_Statistic.Painite >= 20)
 						{
 							Buy_Combo_Button.GetComponent<SpriteRenderer>().color = new Color(0.35f, 0.85f, 0.59f);
 						}
@@ -3130,7 +3130,7 @@ public partial class Click : MonoBehaviour {
 							Buy_Combo_Button.GetComponent<SpriteRenderer>().color = new Color(1f, 0.43f, 0.43f);
 						}
 						
-						if((int)Game_Statistic.Painite >= 500)
+						if(Game_Statistic.Painite >= 500)
 						{
 							Buy_Combo_Button_Forever.GetComponent<SpriteRenderer>().color = new Color(0.35f, 0.85f, 0.59f);
 						}
@@ -3149,7 +3149,7 @@ public partial class Click : MonoBehaviour {
 					}	
 					else if(hit.collider.gameObject == Buy_Screen_Button)
 					{
-						if((int)Game_Statistic.Painite >= 150)
+						if(Game_Statistic.Painite >= 150)
 						{
 							FlurryUIManager.BuyScreen();
 							Game_Statistic.Painite -= 150;
@@ -3166,11 +3166,11 @@ public partial class Click : MonoBehaviour {
 							// After any Painite spend, the lottery button is recoloured. It stays
 							// as it was when a free play is pending, because that state is shown
 							// separately.
-							if((int)Game_Statistic.Painite >= 20)
+							if(Game_Statistic.Painite >= 20)
 							{
 								Play_Roulette_Button.GetComponent<SpriteRenderer>().color = new Color(0.34f, 0.84f, 0.59f);
 							}	
-							else if((int)Game_Statistic.Bonus_loto_active != 1)
+							else if(Game_Statistic.Bonus_loto_active != 1)
 							{
 								Play_Roulette_Button.GetComponent<SpriteRenderer>().color = new Color(0.68f, 0.72f, 0.78f);
 							}
@@ -3180,7 +3180,7 @@ public partial class Click : MonoBehaviour {
 					}
 					else if(hit.collider.gameObject == Buy_Growt_Button)
 					{
-						if((int)Game_Statistic.Painite >= 20)
+						if(Game_Statistic.Painite >= 20)
 						{
 							Game_Statistic.Painite -= 20;
 							// "2" marks the timed growth boost. The permanent one saves "555" and
@@ -3207,16 +3207,16 @@ public partial class Click : MonoBehaviour {
 							
 							GetComponent<Painite>().Text_Painite.GetComponent<TextMesh>().text = "" + Game_Statistic.Painite.ToString("N", nfi_0);		
 							
-							if((int)Game_Statistic.Painite >= 20)
+							if(Game_Statistic.Painite >= 20)
 							{
 								Play_Roulette_Button.GetComponent<SpriteRenderer>().color = new Color(0.34f, 0.84f, 0.59f);
 							}	
-							else if((int)Game_Statistic.Bonus_loto_active != 1)
+							else if(Game_Statistic.Bonus_loto_active != 1)
 							{
 								Play_Roulette_Button.GetComponent<SpriteRenderer>().color = new Color(0.68f, 0.72f, 0.78f);
 							}
 							
-							if((int)Game_Statistic.Painite >= 500)
+							if(Game_Statistic.Painite >= 500)
 							{
 								Buy_Growt_Button_Forever.GetComponent<SpriteRenderer>().color = new Color(0.35f, 0.85f, 0.59f);
 							}
@@ -3230,7 +3230,7 @@ public partial class Click : MonoBehaviour {
 					}				
 					else if(hit.collider.gameObject == Buy_Growt_Button_Forever)
 					{
-						if((int)Game_Statistic.Painite >= 500)
+						if(Game_Statistic.Painite >= 500)
 						{
 							Game_Statistic.Painite -= 500;
 							ObscuredPrefs.SetString("Donate_Growt", "555");
@@ -3242,11 +3242,11 @@ public partial class Click : MonoBehaviour {
 							GetComponent<Game_Statistic>().Text_Timer_Growt.SetActive(false);
 							GetComponent<Painite>().Text_Painite.GetComponent<TextMesh>().text = "" + Game_Statistic.Painite.ToString("N", nfi_0);	
 							
-							if((int)Game_Statistic.Painite >= 20)
+							if(Game_Statistic.Painite >= 20)
 							{
 								Play_Roulette_Button.GetComponent<SpriteRenderer>().color = new Color(0.34f, 0.84f, 0.59f);
 							}		
-							else if((int)Game_Statistic.Bonus_loto_active != 1)
+							else if(Game_Statistic.Bonus_loto_active != 1)
 							{
 								Play_Roulette_Button.GetComponent<SpriteRenderer>().color = new Color(0.68f, 0.72f, 0.78f);
 							}							
@@ -3263,7 +3263,7 @@ public partial class Click : MonoBehaviour {
 					}
 					else if(hit.collider.gameObject == Buy_Combo_Button)
 					{
-						if((int)Game_Statistic.Painite >= 20)
+						if(Game_Statistic.Painite >= 20)
 						{
 							Game_Statistic.Painite -= 20;		
 							FlurryUIManager.OneHour_Combo();
@@ -3285,16 +3285,16 @@ public partial class Click : MonoBehaviour {
 							
 							GetComponent<Painite>().Text_Painite.GetComponent<TextMesh>().text = "" + Game_Statistic.Painite.ToString("N", nfi_0);		
 							
-							if((int)Game_Statistic.Painite >= 20)
+							if(Game_Statistic.Painite >= 20)
 							{
 								Play_Roulette_Button.GetComponent<SpriteRenderer>().color = new Color(0.34f, 0.84f, 0.59f);
 							}		
-							else if((int)Game_Statistic.Bonus_loto_active != 1)
+							else if(Game_Statistic.Bonus_loto_active != 1)
 							{
 								Play_Roulette_Button.GetComponent<SpriteRenderer>().color = new Color(0.68f, 0.72f, 0.78f);
 							}
 							
-							if((int)Game_Statistic.Painite >= 500)
+							if(Game_Statistic.Painite >= 500)
 							{
 								Buy_Combo_Button_Forever.GetComponent<SpriteRenderer>().color = new Color(0.35f, 0.85f, 0.59f);
 							}
@@ -3308,7 +3308,7 @@ public partial class Click : MonoBehaviour {
 					}		
 					else if(hit.collider.gameObject == Buy_Combo_Button_Forever)
 					{
-						if((int)Game_Statistic.Painite >= 500)
+						if(Game_Statistic.Painite >= 500)
 						{
 							Game_Statistic.Painite -= 500;
 							FlurryUIManager.Forever_Combo();
@@ -3323,11 +3323,11 @@ public partial class Click : MonoBehaviour {
 							
 							GetComponent<Painite>().Text_Painite.GetComponent<TextMesh>().text = "" + Game_Statistic.Painite.ToString("N", nfi_0);	
 							
-							if((int)Game_Statistic.Painite >= 20)
+							if(Game_Statistic.Painite >= 20)
 							{
 								Play_Roulette_Button.GetComponent<SpriteRenderer>().color = new Color(0.34f, 0.84f, 0.59f);
 							}		
-							else if((int)Game_Statistic.Bonus_loto_active != 1)
+							else if(Game_Statistic.Bonus_loto_active != 1)
 							{
 								Play_Roulette_Button.GetComponent<SpriteRenderer>().color = new Color(0.68f, 0.72f, 0.78f);
 							}							
@@ -3344,7 +3344,7 @@ public partial class Click : MonoBehaviour {
 					}
 					else if(hit.collider.gameObject == Buy_Time_Button)
 					{
-						if((int)Game_Statistic.Painite >= 20)
+						if(Game_Statistic.Painite >= 20)
 						{
 							Game_Statistic.Painite -= 20;
 							FlurryUIManager.OneHour_Time();
@@ -3368,16 +3368,16 @@ public partial class Click : MonoBehaviour {
 							
 							GetComponent<Painite>().Text_Painite.GetComponent<TextMesh>().text = "" + Game_Statistic.Painite.ToString("N", nfi_0);	
 							
-							if((int)Game_Statistic.Painite >= 20)
+							if(Game_Statistic.Painite >= 20)
 							{
 								Play_Roulette_Button.GetComponent<SpriteRenderer>().color = new Color(0.34f, 0.84f, 0.59f);
 							}		
-							else if((int)Game_Statistic.Bonus_loto_active != 1)
+							else if(Game_Statistic.Bonus_loto_active != 1)
 							{
 								Play_Roulette_Button.GetComponent<SpriteRenderer>().color = new Color(0.68f, 0.72f, 0.78f);
 							}
 							
-							if((int)Game_Statistic.Painite >= 500)
+							if(Game_Statistic.Painite >= 500)
 							{
 								Buy_Time_Button_Forever.GetComponent<SpriteRenderer>().color = new Color(0.35f, 0.85f, 0.59f);
 							}
@@ -3391,7 +3391,7 @@ public partial class Click : MonoBehaviour {
 					}	
 					else if(hit.collider.gameObject == Buy_Time_Button_Forever)
 					{
-						if((int)Game_Statistic.Painite >= 500)
+						if(Game_Statistic.Painite >= 500)
 						{
 							Game_Statistic.Painite -= 500;
 							FlurryUIManager.Forever_Time();
@@ -3407,11 +3407,11 @@ public partial class Click : MonoBehaviour {
 							
 							GetComponent<Painite>().Text_Painite.GetComponent<TextMesh>().text = "" + Game_Statistic.Painite.ToString("N", nfi_0);	
 							
-							if((int)Game_Statistic.Painite >= 20)
+							if(Game_Statistic.Painite >= 20)
 							{
 								Play_Roulette_Button.GetComponent<SpriteRenderer>().color = new Color(0.34f, 0.84f, 0.59f);
 							}		
-							else if((int)Game_Statistic.Bonus_loto_active != 1)
+							else if(Game_Statistic.Bonus_loto_active != 1)
 							{
 								Play_Roulette_Button.GetComponent<SpriteRenderer>().color = new Color(0.68f, 0.72f, 0.78f);
 							}
@@ -3428,7 +3428,7 @@ public partial class Click : MonoBehaviour {
 					}
 					else if(hit.collider.gameObject == Buy_Multi_Button)
 					{
-						if((int)Game_Statistic.Painite >= 20)
+						if(Game_Statistic.Painite >= 20)
 						{
 							Game_Statistic.Painite -= 20;
 							FlurryUIManager.OneHour_Multi();
@@ -3453,16 +3453,16 @@ public partial class Click : MonoBehaviour {
 	
 							GetComponent<Painite>().Text_Painite.GetComponent<TextMesh>().text = "" + Game_Statistic.Painite.ToString("N", nfi_0);
 	
-							if((int)Game_Statistic.Painite >= 20)
+							if(Game_Statistic.Painite >= 20)
 							{
 								Play_Roulette_Button.GetComponent<SpriteRenderer>().color = new Color(0.34f, 0.84f, 0.59f);
 							}	
-							else if((int)Game_Statistic.Bonus_loto_active != 1)
+							else if(Game_Statistic.Bonus_loto_active != 1)
 							{
 								Play_Roulette_Button.GetComponent<SpriteRenderer>().color = new Color(0.68f, 0.72f, 0.78f);
 							}
 							
-							if((int)Game_Statistic.Painite >= 500)
+							if(Game_Statistic.Painite >= 500)
 							{
 								Buy_Multi_Button_Forever.GetComponent<SpriteRenderer>().color = new Color(0.35f, 0.85f, 0.59f);
 							}
@@ -3476,7 +3476,7 @@ public partial class Click : MonoBehaviour {
 					}	
 					else if(hit.collider.gameObject == Buy_Multi_Button_Forever)
 					{
-						if((int)Game_Statistic.Painite >= 500)
+						if(Game_Statistic.Painite >= 500)
 						{
 							Game_Statistic.Painite -= 500;
 							FlurryUIManager.Forever_Multi();
@@ -3492,11 +3492,11 @@ public partial class Click : MonoBehaviour {
 							
 							GetComponent<Painite>().Text_Painite.GetComponent<TextMesh>().text = "" + Game_Statistic.Painite.ToString("N", nfi_0);	
 							
-							if((int)Game_Statistic.Painite >= 20)
+							if(Game_Statistic.Painite >= 20)
 							{
 								Play_Roulette_Button.GetComponent<SpriteRenderer>().color = new Color(0.34f, 0.84f, 0.59f);
 							}		
-							else if((int)Game_Statistic.Bonus_loto_active != 1)
+							else if(Game_Statistic.Bonus_loto_active != 1)
 							{
 								Play_Roulette_Button.GetComponent<SpriteRenderer>().color = new Color(0.68f, 0.72f, 0.78f);
 							}							
@@ -3524,8 +3524,8 @@ public partial class Click : MonoBehaviour {
 						{
 							// Achievement text comes from the Language component on the tapped
 							// object. Lock_ == 1 means it has not been earned.
-							Text_Ach_info.GetComponent<TextMesh>().text = (string)hit.collider.gameObject.GetComponent<Language>().Ach_Rus;
-							Text_Ach.GetComponent<TextMesh>().text = "" + (string)hit.collider.gameObject.GetComponent<Language>().Rus_;
+							Text_Ach_info.GetComponent<TextMesh>().text = hit.collider.gameObject.GetComponent<Language>().Ach_Rus;
+							Text_Ach.GetComponent<TextMesh>().text = "" + hit.collider.gameObject.GetComponent<Language>().Rus_;
 							
 							if(hit.collider.GetComponent<Achievements>().Lock_ == 1)
 							{
@@ -3540,8 +3540,8 @@ public partial class Click : MonoBehaviour {
 						}
 						else if(Language_Control.Selected_Language == "Eng")
 						{
-							Text_Ach_info.GetComponent<TextMesh>().text = (string)hit.collider.gameObject.GetComponent<Language>().Ach_Eng;
-							Text_Ach.GetComponent<TextMesh>().text = "" + (string)hit.collider.gameObject.GetComponent<Language>().Eng_;
+							Text_Ach_info.GetComponent<TextMesh>().text = hit.collider.gameObject.GetComponent<Language>().Ach_Eng;
+							Text_Ach.GetComponent<TextMesh>().text = "" + hit.collider.gameObject.GetComponent<Language>().Eng_;
 							
 							if(hit.collider.GetComponent<Achievements>().Lock_ == 1)
 							{
@@ -3626,7 +3626,7 @@ public partial class Click : MonoBehaviour {
 						
 						// Opening a promoted store page gives 20 Painite one time only. The saved
 						// flag stops repeat rewards across sessions.
-						if(!(bool)Game_Statistic.bonus_for_fantasy)
+						if(!Game_Statistic.bonus_for_fantasy)
 						{
 							Game_Statistic.Painite += 20;			
 							GS.Save();			
@@ -3636,11 +3636,11 @@ public partial class Click : MonoBehaviour {
 							GetComponent<Game_Statistic>().Text_Bonus_Fantasy.SetActive(false);	
 							GetComponent<Game_Statistic>().CheckBonusText();	
 							
-							if((int)Game_Statistic.Painite >= 20)
+							if(Game_Statistic.Painite >= 20)
 							{
 								Play_Roulette_Button.GetComponent<SpriteRenderer>().color = new Color(0.34f, 0.84f, 0.59f);
 							}	
-							else if((int)Game_Statistic.Bonus_loto_active != 1)
+							else if(Game_Statistic.Bonus_loto_active != 1)
 							{
 								Play_Roulette_Button.GetComponent<SpriteRenderer>().color = new Color(0.68f, 0.72f, 0.78f);
 							}
@@ -3650,7 +3650,7 @@ public partial class Click : MonoBehaviour {
 					{			
 						Application.OpenURL("market://details?id=com.elsarex.galaxywarclicker");
 						
-						if(!(bool)Game_Statistic.bonus_for_galaxy)
+						if(!Game_Statistic.bonus_for_galaxy)
 						{
 							Game_Statistic.Painite += 20;		
 							GS.Save();		
@@ -3660,11 +3660,11 @@ public partial class Click : MonoBehaviour {
 							GetComponent<Game_Statistic>().Text_Bonus_Galaxy.SetActive(false);	
 							GetComponent<Game_Statistic>().CheckBonusText();	
 
-							if((int)Game_Statistic.Painite >= 20)
+							if(Game_Statistic.Painite >= 20)
 							{
 								Play_Roulette_Button.GetComponent<SpriteRenderer>().color = new Color(0.34f, 0.84f, 0.59f);
 							}	
-							else if((int)Game_Statistic.Bonus_loto_active != 1)
+							else if(Game_Statistic.Bonus_loto_active != 1)
 							{
 								Play_Roulette_Button.GetComponent<SpriteRenderer>().color = new Color(0.68f, 0.72f, 0.78f);
 							}
@@ -3742,7 +3742,7 @@ public partial class Click : MonoBehaviour {
 					}
 					else if(hit.collider.gameObject == Switch_music)
 					{
-						if((int)Game_Statistic.Music == 1)
+						if(Game_Statistic.Music == 1)
 						{
 							if(Language_Control.Selected_Language == "Rus")
 							{
@@ -3789,7 +3789,7 @@ public partial class Click : MonoBehaviour {
 			}
 			else
 			{
-				if((float)Scroll_Panel_.transform.localPosition.z < (PosZ - 0.001f) || (float)Scroll_Panel_.transform.localPosition.z > (PosZ + 0.001f))
+				if(Scroll_Panel_.transform.localPosition.z < (PosZ - 0.001f) || Scroll_Panel_.transform.localPosition.z > (PosZ + 0.001f))
 				{
 					Check_Scroll = false;
 					Check_Scroll_Click = false;

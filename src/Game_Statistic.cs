@@ -533,12 +533,12 @@ public class Game_Statistic : MonoBehaviour {		//статистика игрок
 		// Passive income is accrued per frame as rate × deltaTime. At 12.5 gold/sec and 60 fps,
 		// each frame adds about 0.208 gold, so pausing or a frame-rate hitch only changes how much
 		// is added in one step.
-		Value_Gold = (double)Value_Gold + (double)Gold_Growt_Sec * Time.deltaTime;
-		Value_Crystal = (double)Value_Crystal + (double)Crystal_Growt_Sec * Time.deltaTime;
+		Value_Gold = Value_Gold + Gold_Growt_Sec * Time.deltaTime;
+		Value_Crystal = Value_Crystal + Crystal_Growt_Sec * Time.deltaTime;
 		// Total_Score and Crystal_Buy grow with passive income too, so the stats panel shows
 		// lifetime earnings, not only clicks or purchases.
-		Total_Score = (double)Total_Score + (double)Gold_Growt_Sec * Time.deltaTime;
-		Crystal_Buy = (double)Crystal_Buy + (double)Crystal_Growt_Sec * Time.deltaTime;
+		Total_Score = Total_Score + Gold_Growt_Sec * Time.deltaTime;
+		Crystal_Buy = Crystal_Buy + Crystal_Growt_Sec * Time.deltaTime;
 		TVG.text = "" + Value_Gold.ToString ("N",nfi_0);
 		TVC.text = "" + Value_Crystal.ToString ("N",nfi_0);
 		TVDC.text = "" + Value_DarkCrystal.ToString ("N",nfi_0);
@@ -791,7 +791,7 @@ public class Game_Statistic : MonoBehaviour {		//статистика игрок
 		// Gold income per second is the sum of Growt × Level_Build over the buildings. Every entry
 		// must carry a Build component.
 		foreach(GameObject iGameObject in Build_Massiv) {
-			Gold_Growt_Sec_ = Gold_Growt_Sec_ + (double)iGameObject.GetComponent<Build>().Growt * iGameObject.GetComponent<Build>().Level_Build;
+			Gold_Growt_Sec_ = Gold_Growt_Sec_ + iGameObject.GetComponent<Build>().Growt * iGameObject.GetComponent<Build>().Level_Build;
 		}
 
 		Gold_Growt_Sec_ = Donate_Growt * Gold_Growt_Sec_ * Upgrade_Growt;
@@ -828,7 +828,7 @@ public class Game_Statistic : MonoBehaviour {		//статистика игрок
 		// Crystal_Growt_Sec_ is not zeroed before this loop. It stays correct only because the end
 		// of this method resets it to 0 after every run.
 		foreach(GameObject iGameObject in Build_Crystal_Massiv) {
-			Crystal_Growt_Sec_ = Crystal_Growt_Sec_ + (double)iGameObject.GetComponent<Build>().Growt * iGameObject.GetComponent<Build>().Level_Build;
+			Crystal_Growt_Sec_ = Crystal_Growt_Sec_ + iGameObject.GetComponent<Build>().Growt * iGameObject.GetComponent<Build>().Level_Build;
 		}
 		
 		// Donate_Growt is the active boost multiplier: 1 normally and 2 while the paid boost runs.
@@ -934,21 +934,21 @@ public class Game_Statistic : MonoBehaviour {		//статистика игрок
 	public void Crystal_Convert() {							//конвертирование 10^9 золота в 1 кристалл
 		// 10^9 gold converts to 1 crystal, and only whole crystals are made. Example: 2.7e9 gold
 		// gives 2 crystals and leaves 0.7e9 gold.
-		double A = (double)Value_Gold/Math.Pow(10,9);
+		double A = Value_Gold/Math.Pow(10,9);
 		A = Math.Floor(A);
-		Value_Crystal = (double)Value_Crystal + A;
-		Crystal_Buy = (double)Crystal_Buy + A;
-		Value_Gold = (double)Value_Gold - (A*Math.Pow(10,9));
+		Value_Crystal = Value_Crystal + A;
+		Crystal_Buy = Crystal_Buy + A;
+		Value_Gold = Value_Gold - (A*Math.Pow(10,9));
 		TVC.text = "" + Value_Crystal.ToString ("N",nfi_0);
 		Save();
 	}
 	
 	public void DarkCrystal_Convert() {							//конвертирование 10^9 кристала в 1 темный кристал
-		double A = (double)Value_Crystal/Math.Pow(10,9);
+		double A = Value_Crystal/Math.Pow(10,9);
 		A = Math.Floor(A);
-		Value_DarkCrystal = (double)Value_DarkCrystal + A;
-		DarkCrystal_Buy = (double)DarkCrystal_Buy + A;
-		Value_Crystal = (double)Value_Crystal - (A*Math.Pow(10,9));
+		Value_DarkCrystal = Value_DarkCrystal + A;
+		DarkCrystal_Buy = DarkCrystal_Buy + A;
+		Value_Crystal = Value_Crystal - (A*Math.Pow(10,9));
 		TVDC.text = "" + Value_DarkCrystal.ToString ("N",nfi_0);
 		Save();		
 	}
@@ -958,13 +958,13 @@ public class Game_Statistic : MonoBehaviour {		//статистика игрок
 	/// changing any balance.
 	/// </summary>
 	public void Check_Convert() {							//конвертирование 10^9 золота в 1 кристалл
-		double A = (double)Value_Gold/Math.Pow(10,9);
+		double A = Value_Gold/Math.Pow(10,9);
 		A = Math.Floor(A);
 		crystalcheck = A;
 	}
 	
 	public void Check_DarkConvert() {							//конвертирование 10^9 кристала в 1 темный кристал
-		double A = (double)Value_Crystal/Math.Pow(10,9);
+		double A = Value_Crystal/Math.Pow(10,9);
 		A = Math.Floor(A);
 		darkcrystalcheck = A;		
 	}	

@@ -225,7 +225,7 @@ public class Upgrade : MonoBehaviour {
 	{
 		// The key is "Level_Upgrade_" plus the number, e.g. "Level_Upgrade_7". The flag picks
 		// which store is read, and a missing key gives 0.
-		if ((bool)Game_Statistic.firstLaunch_151)
+		if (Game_Statistic.firstLaunch_151)
 		{
 			Level_Upgrade = ObscuredPrefs.GetInt("Level_Upgrade_" + Number_Upgrade, 0);
 		}
