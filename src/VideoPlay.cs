@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.Advertisements;
-using CodeStage.AntiCheat.ObscuredTypes;
 
 public class VideoPlay : MonoBehaviour
 {
@@ -35,10 +34,10 @@ public class VideoPlay : MonoBehaviour
     {
         if (Advertisement.isReady ())
         {
-            ShowOptions v = new ShowOptions ();
-            v.pause = true;
-            v.resultCallback = (result)=>CallBack(result);
-            Advertisement.Show (null, v);
+            ShowOptions options = new ShowOptions ();
+            options.pause = true;
+            options.resultCallback = (result)=>CallBack(result);
+            Advertisement.Show (null, options);
         }
     }
 
@@ -84,10 +83,9 @@ public class VideoPlay : MonoBehaviour
     
     public void MoneyToUserForAd ()
     {
-        ObscuredFloat v = 0f;
-        Game_Statistic.need_loto_sec = v;
-        Game_Statistic.need_loto_min = v;
-        Game_Statistic.need_loto_hour = v;
+        Game_Statistic.need_loto_sec = 0;
+        Game_Statistic.need_loto_min = 0;
+        Game_Statistic.need_loto_hour = 0;
         OnlyClose ();
     }
 
