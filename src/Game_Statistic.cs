@@ -171,43 +171,43 @@ public class Game_Statistic : MonoBehaviour {		//статистика игрок
 		// Painite and the growth-boost timer exist only in the new path, so they keep their field
 		// defaults on the old path.
 		if(firstLaunch_151 == true) {
-			string A = "" + ObscuredPrefs.GetString("Upgrade_Click","0");
-			string A_1 = "" + ObscuredPrefs.GetString("AddGold_For_Click","1");
+			string Upgrade_Click_Str = "" + ObscuredPrefs.GetString("Upgrade_Click","0");
+			string AddGold_For_Click_Str = "" + ObscuredPrefs.GetString("AddGold_For_Click","1");
 			
-			string  B = "" + ObscuredPrefs.GetString("Value_Gold","0");
-			string D = "" + ObscuredPrefs.GetString("Value_Combo","0");
-			string F = "" + ObscuredPrefs.GetString("Value_Crystal_","0");
-			string F_ = "" + ObscuredPrefs.GetString("Value_DarkCrystal_","0");
-			string FF = "" + ObscuredPrefs.GetString("Crystal_Buy_","0");
-			string FD = "" + ObscuredPrefs.GetString("DarkCrystal_Buy_","0");
+			string  Value_Gold_Str = "" + ObscuredPrefs.GetString("Value_Gold","0");
+			string Value_Combo_Str = "" + ObscuredPrefs.GetString("Value_Combo","0");
+			string Value_Crystal_Str = "" + ObscuredPrefs.GetString("Value_Crystal_","0");
+			string Value_DarkCrystal_Str = "" + ObscuredPrefs.GetString("Value_DarkCrystal_","0");
+			string Crystal_Buy_Str = "" + ObscuredPrefs.GetString("Crystal_Buy_","0");
+			string DarkCrystal_Buy_Str = "" + ObscuredPrefs.GetString("DarkCrystal_Buy_","0");
 			
-			string G = "" + ObscuredPrefs.GetString("Total_Score","0");
-			string H = "" + ObscuredPrefs.GetString("Total_Combo","0");
+			string Total_Score_Str = "" + ObscuredPrefs.GetString("Total_Score","0");
+			string Total_Combo_Str = "" + ObscuredPrefs.GetString("Total_Combo","0");
 			
 			// The growth multiplier default differs between the two paths: "2" here and "1" in the
 			// legacy path. Start treats 2 as an active timed boost, 555 as a permanent one and
 			// anything else as off.
-			string I = "" + ObscuredPrefs.GetString("Donate_Growt","2");
-			string L = "" + ObscuredPrefs.GetString("Upgrade_Growt","1");
-			string LL = "" + ObscuredPrefs.GetString("Upgrade_Growt_Crystal","1");
+			string Donate_Growt_Str = "" + ObscuredPrefs.GetString("Donate_Growt","2");
+			string Upgrade_Growt_Str = "" + ObscuredPrefs.GetString("Upgrade_Growt","1");
+			string Upgrade_Growt_Crystal_Str = "" + ObscuredPrefs.GetString("Upgrade_Growt_Crystal","1");
 			
 			// double.Parse throws on a malformed string, and that would abort the rest of Awake.
 			// The values come from Save(); Parse_Saved reads them whatever the locale now.
-			Upgrade_Click = Parse_Saved(A);
-			Upgrade_Growt = Parse_Saved(L);
-			Upgrade_Growt_Crystal = Parse_Saved(LL);
+			Upgrade_Click = Parse_Saved(Upgrade_Click_Str);
+			Upgrade_Growt = Parse_Saved(Upgrade_Growt_Str);
+			Upgrade_Growt_Crystal = Parse_Saved(Upgrade_Growt_Crystal_Str);
 			
-			Value_Gold = Parse_Saved(B);
-			Value_Combo = Parse_Saved(D);
-			Crystal_Buy = Parse_Saved(FF);
-			DarkCrystal_Buy = Parse_Saved(FD);
+			Value_Gold = Parse_Saved(Value_Gold_Str);
+			Value_Combo = Parse_Saved(Value_Combo_Str);
+			Crystal_Buy = Parse_Saved(Crystal_Buy_Str);
+			DarkCrystal_Buy = Parse_Saved(DarkCrystal_Buy_Str);
 			
-			Value_Crystal = Parse_Saved(F);
-			Value_DarkCrystal = Parse_Saved(F_);
-			Total_Score = Parse_Saved(G);
-			Total_Combo = Parse_Saved(H);
-			Donate_Growt = Parse_Saved(I);
-			AddGold_For_Click = Parse_Saved(A_1);
+			Value_Crystal = Parse_Saved(Value_Crystal_Str);
+			Value_DarkCrystal = Parse_Saved(Value_DarkCrystal_Str);
+			Total_Score = Parse_Saved(Total_Score_Str);
+			Total_Combo = Parse_Saved(Total_Combo_Str);
+			Donate_Growt = Parse_Saved(Donate_Growt_Str);
+			AddGold_For_Click = Parse_Saved(AddGold_For_Click_Str);
 			
 			Painite = ObscuredPrefs.GetInt("Painite",0);
 			User_Click = ObscuredPrefs.GetInt("User_Click",0);
@@ -249,34 +249,34 @@ public class Game_Statistic : MonoBehaviour {		//статистика игрок
 
 		}
 		else {
-			string A = "" + PlayerPrefs.GetString("Upgrade_Click","0");
-			string A_1 = "" + PlayerPrefs.GetString("AddGold_For_Click","1");
+			string Upgrade_Click_Str = "" + PlayerPrefs.GetString("Upgrade_Click","0");
+			string AddGold_For_Click_Str = "" + PlayerPrefs.GetString("AddGold_For_Click","1");
 			
-			string  B = "" + PlayerPrefs.GetString("Value_Gold","0");
-			string D = "" + PlayerPrefs.GetString("Value_Combo","0");
-			string F = "" + PlayerPrefs.GetString("Value_Crystal_","0");
-			string FF = "" + PlayerPrefs.GetString("Crystal_Buy_","0");
+			string  Value_Gold_Str = "" + PlayerPrefs.GetString("Value_Gold","0");
+			string Value_Combo_Str = "" + PlayerPrefs.GetString("Value_Combo","0");
+			string Value_Crystal_Str = "" + PlayerPrefs.GetString("Value_Crystal_","0");
+			string Crystal_Buy_Str = "" + PlayerPrefs.GetString("Crystal_Buy_","0");
 			
-			string G = "" + PlayerPrefs.GetString("Total_Score","0");
-			string H = "" + PlayerPrefs.GetString("Total_Combo","0");
+			string Total_Score_Str = "" + PlayerPrefs.GetString("Total_Score","0");
+			string Total_Combo_Str = "" + PlayerPrefs.GetString("Total_Combo","0");
 			
-			string I = "" + PlayerPrefs.GetString("Donate_Growt","1");
-			string L = "" + PlayerPrefs.GetString("Upgrade_Growt","1");	
-			string LL = "" + PlayerPrefs.GetString("Upgrade_Growt_Crystal","1");
+			string Donate_Growt_Str = "" + PlayerPrefs.GetString("Donate_Growt","1");
+			string Upgrade_Growt_Str = "" + PlayerPrefs.GetString("Upgrade_Growt","1");	
+			string Upgrade_Growt_Crystal_Str = "" + PlayerPrefs.GetString("Upgrade_Growt_Crystal","1");
 			
-			Upgrade_Click = Parse_Saved(A);
-			Upgrade_Growt = Parse_Saved(L);
-			Upgrade_Growt_Crystal = Parse_Saved(LL);
+			Upgrade_Click = Parse_Saved(Upgrade_Click_Str);
+			Upgrade_Growt = Parse_Saved(Upgrade_Growt_Str);
+			Upgrade_Growt_Crystal = Parse_Saved(Upgrade_Growt_Crystal_Str);
 			
-			Value_Gold = Parse_Saved(B);
-			Value_Combo = Parse_Saved(D);
-			Crystal_Buy = Parse_Saved(FF);
+			Value_Gold = Parse_Saved(Value_Gold_Str);
+			Value_Combo = Parse_Saved(Value_Combo_Str);
+			Crystal_Buy = Parse_Saved(Crystal_Buy_Str);
 			
-			Value_Crystal = Parse_Saved(F);
-			Total_Score = Parse_Saved(G);
-			Total_Combo = Parse_Saved(H);
-			Donate_Growt = Parse_Saved(I);
-			AddGold_For_Click = Parse_Saved(A_1);	
+			Value_Crystal = Parse_Saved(Value_Crystal_Str);
+			Total_Score = Parse_Saved(Total_Score_Str);
+			Total_Combo = Parse_Saved(Total_Combo_Str);
+			Donate_Growt = Parse_Saved(Donate_Growt_Str);
+			AddGold_For_Click = Parse_Saved(AddGold_For_Click_Str);	
 			
 			User_Click = PlayerPrefs.GetInt("User_Click",0);
 			Building_Own = PlayerPrefs.GetInt("Building_Own",0);
@@ -314,11 +314,11 @@ public class Game_Statistic : MonoBehaviour {		//статистика игрок
 			MultiTouch = PlayerPrefs.GetInt("Active_Multi",2);
 			DoubleCombo = PlayerPrefs.GetInt("Active_Combo",1);
 			
-			ObscuredPrefs.SetString("Upgrade_Click",A);
-			ObscuredPrefs.SetString("AddGold_For_Click",A_1);
-			ObscuredPrefs.SetString("Donate_Growt",I);
-			ObscuredPrefs.SetString("Upgrade_Growt",L);
-			ObscuredPrefs.SetString("Upgrade_Growt_Crystal",LL);
+			ObscuredPrefs.SetString("Upgrade_Click",Upgrade_Click_Str);
+			ObscuredPrefs.SetString("AddGold_For_Click",AddGold_For_Click_Str);
+			ObscuredPrefs.SetString("Donate_Growt",Donate_Growt_Str);
+			ObscuredPrefs.SetString("Upgrade_Growt",Upgrade_Growt_Str);
+			ObscuredPrefs.SetString("Upgrade_Growt_Crystal",Upgrade_Growt_Crystal_Str);
 			ObscuredPrefs.SetInt("Building_Own",Building_Own);
 			ObscuredPrefs.SetInt("Purchase_Upgrade",Purchase_Upgrade);
 			ObscuredPrefs.SetInt("Otziv",Timer_Otziv);
@@ -337,8 +337,8 @@ public class Game_Statistic : MonoBehaviour {		//статистика игрок
 	
 	// Save() writes doubles with the culture's default ToString(), so the decimal mark is "," or
 	// "." as the locale was then; both are read as ".".
-	static double Parse_Saved(string S) {
-		return double.Parse(S.Replace(',', '.'), CultureInfo.InvariantCulture);
+	static double Parse_Saved(string Saved) {
+		return double.Parse(Saved.Replace(',', '.'), CultureInfo.InvariantCulture);
 	}
 	
     
@@ -790,17 +790,17 @@ public class Game_Statistic : MonoBehaviour {		//статистика игрок
 		
 		// Gold income per second is the sum of Growt × Level_Build over the buildings. Every entry
 		// must carry a Build component.
-		foreach(GameObject iGameObject in Build_Massiv) {
-			Gold_Growt_Sec_ = Gold_Growt_Sec_ + iGameObject.GetComponent<Build>().Growt * iGameObject.GetComponent<Build>().Level_Build;
+		foreach(GameObject Building in Build_Massiv) {
+			Gold_Growt_Sec_ = Gold_Growt_Sec_ + Building.GetComponent<Build>().Growt * Building.GetComponent<Build>().Level_Build;
 		}
 
 		Gold_Growt_Sec_ = Donate_Growt * Gold_Growt_Sec_ * Upgrade_Growt;
 
-		string S1 = Gold_Growt_Sec_.ToString ("N",nfi_1);
+		string Growt_Str = Gold_Growt_Sec_.ToString ("N",nfi_1);
 		// Parsing the "N"-formatted text back rounds the rate to one decimal. It is read with
 		// nfi_1, which wrote it, whatever the device culture. Example: 1234.56 gives "1,234.6",
 		// which is read back as 1234.6.
-		Gold_Growt_Sec_ = double.Parse (S1, nfi_1);
+		Gold_Growt_Sec_ = double.Parse (Growt_Str, nfi_1);
 		
 		// A whole-number rate is shown without a decimal. Example: 40.0 is shown as "40", while
 		// 40.5 is shown as "40.5".
@@ -827,16 +827,16 @@ public class Game_Statistic : MonoBehaviour {		//статистика игрок
 		
 		// Crystal_Growt_Sec_ is not zeroed before this loop. It stays correct only because the end
 		// of this method resets it to 0 after every run.
-		foreach(GameObject iGameObject in Build_Crystal_Massiv) {
-			Crystal_Growt_Sec_ = Crystal_Growt_Sec_ + iGameObject.GetComponent<Build>().Growt * iGameObject.GetComponent<Build>().Level_Build;
+		foreach(GameObject Building in Build_Crystal_Massiv) {
+			Crystal_Growt_Sec_ = Crystal_Growt_Sec_ + Building.GetComponent<Build>().Growt * Building.GetComponent<Build>().Level_Build;
 		}
 		
 		// Donate_Growt is the active boost multiplier: 1 normally and 2 while the paid boost runs.
 		// Start rewrites the stored marker 555 to 2 before any recalculation happens.
 		Crystal_Growt_Sec_ = Donate_Growt * Crystal_Growt_Sec_ * Upgrade_Growt_Crystal;
 
-		string S1 = Crystal_Growt_Sec_.ToString ("N",nfi_1);
-		Crystal_Growt_Sec_ = double.Parse (S1, nfi_1);
+		string Growt_Str = Crystal_Growt_Sec_.ToString ("N",nfi_1);
+		Crystal_Growt_Sec_ = double.Parse (Growt_Str, nfi_1);
 
 		Crystal_Growt_Sec = Crystal_Growt_Sec_;
 		Crystal_Growt_Sec_ = 0;
@@ -868,25 +868,25 @@ public class Game_Statistic : MonoBehaviour {		//статистика игрок
 		
 		// Doubles are saved as strings through ToString(). Awake parses them back with
 		// Parse_Saved, reading either decimal mark.
-		string A = Value_Gold.ToString ();
-		string A_Crystal = Crystal_Buy.ToString ();
-		string A_DarkCrystal = DarkCrystal_Buy.ToString ();
-		string K = Value_Crystal.ToString ();	
-		string K_ = Value_DarkCrystal.ToString ();	
-		string L = Total_Score.ToString ();		
-		string M = Total_Combo.ToString ();
-		string J = Value_Combo.ToString ();
+		string Value_Gold_Str = Value_Gold.ToString ();
+		string Crystal_Buy_Str = Crystal_Buy.ToString ();
+		string DarkCrystal_Buy_Str = DarkCrystal_Buy.ToString ();
+		string Value_Crystal_Str = Value_Crystal.ToString ();	
+		string Value_DarkCrystal_Str = Value_DarkCrystal.ToString ();	
+		string Total_Score_Str = Total_Score.ToString ();		
+		string Total_Combo_Str = Total_Combo.ToString ();
+		string Value_Combo_Str = Value_Combo.ToString ();
 		
 		ObscuredPrefs.SetInt("Painite",Painite);
-		ObscuredPrefs.SetString("Value_Combo",J);
+		ObscuredPrefs.SetString("Value_Combo",Value_Combo_Str);
 		
-		ObscuredPrefs.SetString("Value_Gold",A);
-		ObscuredPrefs.SetString("Value_Crystal_",K);
-		ObscuredPrefs.SetString("Value_DarkCrystal_",K_);
-		ObscuredPrefs.SetString("Total_Score",L);
-		ObscuredPrefs.SetString("Total_Combo",M);
-		ObscuredPrefs.SetString("Crystal_Buy_",A_Crystal);
-		ObscuredPrefs.SetString("DarkCrystal_Buy_",A_DarkCrystal);
+		ObscuredPrefs.SetString("Value_Gold",Value_Gold_Str);
+		ObscuredPrefs.SetString("Value_Crystal_",Value_Crystal_Str);
+		ObscuredPrefs.SetString("Value_DarkCrystal_",Value_DarkCrystal_Str);
+		ObscuredPrefs.SetString("Total_Score",Total_Score_Str);
+		ObscuredPrefs.SetString("Total_Combo",Total_Combo_Str);
+		ObscuredPrefs.SetString("Crystal_Buy_",Crystal_Buy_Str);
+		ObscuredPrefs.SetString("DarkCrystal_Buy_",DarkCrystal_Buy_Str);
 		
 		ObscuredPrefs.SetInt("User_Click",User_Click);
 		
@@ -919,13 +919,13 @@ public class Game_Statistic : MonoBehaviour {		//статистика игрок
 	/// totals use the updated levels.
 	/// </summary>
 	public void checkGrowt_2() {						//обновление роста в исследованиях
-		foreach(GameObject iGameObject_2 in GameObject.FindGameObjectsWithTag("ResearchList")) {
-			iGameObject_2.GetComponent<Research>().CheckArrowColor();	
-			iGameObject_2.GetComponent<Research>().NewLevel();
-			iGameObject_2.GetComponent<Research>().CheckVisible();
+		foreach(GameObject Research in GameObject.FindGameObjectsWithTag("ResearchList")) {
+			Research.GetComponent<Research>().CheckArrowColor();	
+			Research.GetComponent<Research>().NewLevel();
+			Research.GetComponent<Research>().CheckVisible();
 		}	
-		foreach(GameObject iGameObject in Build_Massiv) {
-			iGameObject.GetComponent<Build>().GrowtCheck();
+		foreach(GameObject Building in Build_Massiv) {
+			Building.GetComponent<Build>().GrowtCheck();
 		}
 		GrowtCheck();
 		Check_Add_Gold();
@@ -934,21 +934,21 @@ public class Game_Statistic : MonoBehaviour {		//статистика игрок
 	public void Crystal_Convert() {							//конвертирование 10^9 золота в 1 кристалл
 		// 10^9 gold converts to 1 crystal, and only whole crystals are made. Example: 2.7e9 gold
 		// gives 2 crystals and leaves 0.7e9 gold.
-		double A = Value_Gold/Math.Pow(10,9);
-		A = Math.Floor(A);
-		Value_Crystal = Value_Crystal + A;
-		Crystal_Buy = Crystal_Buy + A;
-		Value_Gold = Value_Gold - (A*Math.Pow(10,9));
+		double Crystals = Value_Gold/Math.Pow(10,9);
+		Crystals = Math.Floor(Crystals);
+		Value_Crystal = Value_Crystal + Crystals;
+		Crystal_Buy = Crystal_Buy + Crystals;
+		Value_Gold = Value_Gold - (Crystals*Math.Pow(10,9));
 		TVC.text = "" + Value_Crystal.ToString ("N",nfi_0);
 		Save();
 	}
 	
 	public void DarkCrystal_Convert() {							//конвертирование 10^9 кристала в 1 темный кристал
-		double A = Value_Crystal/Math.Pow(10,9);
-		A = Math.Floor(A);
-		Value_DarkCrystal = Value_DarkCrystal + A;
-		DarkCrystal_Buy = DarkCrystal_Buy + A;
-		Value_Crystal = Value_Crystal - (A*Math.Pow(10,9));
+		double DarkCrystals = Value_Crystal/Math.Pow(10,9);
+		DarkCrystals = Math.Floor(DarkCrystals);
+		Value_DarkCrystal = Value_DarkCrystal + DarkCrystals;
+		DarkCrystal_Buy = DarkCrystal_Buy + DarkCrystals;
+		Value_Crystal = Value_Crystal - (DarkCrystals*Math.Pow(10,9));
 		TVDC.text = "" + Value_DarkCrystal.ToString ("N",nfi_0);
 		Save();		
 	}
@@ -958,32 +958,32 @@ public class Game_Statistic : MonoBehaviour {		//статистика игрок
 	/// changing any balance.
 	/// </summary>
 	public void Check_Convert() {							//конвертирование 10^9 золота в 1 кристалл
-		double A = Value_Gold/Math.Pow(10,9);
-		A = Math.Floor(A);
-		crystalcheck = A;
+		double Crystals = Value_Gold/Math.Pow(10,9);
+		Crystals = Math.Floor(Crystals);
+		crystalcheck = Crystals;
 	}
 	
 	public void Check_DarkConvert() {							//конвертирование 10^9 кристала в 1 темный кристал
-		double A = Value_Crystal/Math.Pow(10,9);
-		A = Math.Floor(A);
-		darkcrystalcheck = A;		
+		double DarkCrystals = Value_Crystal/Math.Pow(10,9);
+		DarkCrystals = Math.Floor(DarkCrystals);
+		darkcrystalcheck = DarkCrystals;		
 	}	
 	
 	public void Check_Add_Gold() {
 		
-		foreach(GameObject iGameObject in CL.Text_Add_gold) {
-			TextMesh TM = iGameObject.GetComponent<TextMesh>();
+		foreach(GameObject Text_Add in CL.Text_Add_gold) {
+			TextMesh TM = Text_Add.GetComponent<TextMesh>();
 			// Each click gives AddGold_For_Click plus Upgrade_Click × gold/sec, rounded to one
 			// decimal. Example: 1 + 0.05 × 200 = 11.
-			double I =  AddGold_For_Click + Upgrade_Click * Gold_Growt_Sec;
-			string S1 = I.ToString ("N",nfi_1);
-			I = double.Parse (S1, nfi_1);
+			double Gold_For_Click =  AddGold_For_Click + Upgrade_Click * Gold_Growt_Sec;
+			string Gold_For_Click_Str = Gold_For_Click.ToString ("N",nfi_1);
+			Gold_For_Click = double.Parse (Gold_For_Click_Str, nfi_1);
 			
-			if(I % 1 == 0) { 
-				TM.text = "+"+I.ToString ("N",nfi_0);
+			if(Gold_For_Click % 1 == 0) { 
+				TM.text = "+"+Gold_For_Click.ToString ("N",nfi_0);
 			}
 			else {
-				TM.text = "+"+I.ToString ("N",nfi_1);
+				TM.text = "+"+Gold_For_Click.ToString ("N",nfi_1);
 			}
 
 		}
