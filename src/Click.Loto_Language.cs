@@ -100,8 +100,8 @@ public partial class Click : MonoBehaviour {
 			
 			Скрытие подписи*/
 			
-			foreach(GameObject bon in Bonus_in){					
-				bon.gameObject.GetComponent<Animation>().Play("Panel_Visible_Off");	
+			foreach(GameObject Bonus_one in Bonus_in){					
+				Bonus_one.gameObject.GetComponent<Animation>().Play("Panel_Visible_Off");	
 			}
 			
 			Bonus_Panel.GetComponent<Collider>().enabled = false;			

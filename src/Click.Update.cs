@@ -512,9 +512,9 @@ public partial class Click : MonoBehaviour {
 							// Weapon names carry their level as a "(n) " prefix. They are rebuilt
 							// whenever the tab opens, so they stay current after the language
 							// changes.
-							foreach(GameObject Buildng in Build_Massiv)
+							foreach(GameObject Building in Build_Massiv)
 							{
-								Build t = Buildng.GetComponent<Build>();
+								Build t = Building.GetComponent<Build>();
 								
 								if(Language_Control.Selected_Language == "Rus")
 								{
@@ -1890,9 +1890,9 @@ public partial class Click : MonoBehaviour {
 									Research.GetComponent<Research>().CheckArrowColor();
 								}
 								
-								foreach(GameObject Bulding in Build_Massiv)
+								foreach(GameObject Building in Build_Massiv)
 								{
-									Bulding.GetComponent<Build>().GrowtCheck();
+									Building.GetComponent<Build>().GrowtCheck();
 								}
 								
 								GS.GrowtCheck();
@@ -2214,20 +2214,20 @@ public partial class Click : MonoBehaviour {
 					{
 						// Every card's collider is turned off so only one pick counts per round.
 						// The other cards play their reveal and the chosen card grows after 0.8 s.
-						foreach(GameObject Button__ in GameObject.FindGameObjectsWithTag("Loto_Game_Button"))
+						foreach(GameObject Loto_Game_Button in GameObject.FindGameObjectsWithTag("Loto_Game_Button"))
 						{
-							if(Button__ != hit.collider.gameObject)
+							if(Loto_Game_Button != hit.collider.gameObject)
 							{								
-								Button__.animation.Play();	
+								Loto_Game_Button.animation.Play();	
 							}
 							else
 							{											
-								SelectedLoto = Button__;
-								Button__.animation.Play("Loto_Selected");	
+								SelectedLoto = Loto_Game_Button;
+								Loto_Game_Button.animation.Play("Loto_Selected");	
 								Invoke("SizeSelectedLoto", 0.8f);
 							}	
 							
-							Button__.collider.enabled = false;
+							Loto_Game_Button.collider.enabled = false;
 						}
 						
 						Award a = SelectedLoto.GetComponent<Award>();
@@ -2411,9 +2411,9 @@ public partial class Click : MonoBehaviour {
 								// The weapon prize gives a free level, as if bought, including the
 								// 15% price increase and saving. In the 70% tier it goes to a
 								// random weapon below the best one owned.
-								foreach(GameObject B in Build_Massiv)
+								foreach(GameObject Building in Build_Massiv)
 								{
-									Build b = B.GetComponent<Build>();
+									Build b = Building.GetComponent<Build>();
 									
 									if(b.Number_Build == Game_Statistic.better_weapon)
 									{	
@@ -2514,7 +2514,7 @@ public partial class Click : MonoBehaviour {
 										}	
 										else if(b.Number_Build == 1)
 										{
-											Build next = B.GetComponent<Build>();
+											Build next = Building.GetComponent<Build>();
 											
 											a.award.GetComponent<SpriteRenderer>().sprite = next.Image.GetComponent<SpriteRenderer>().sprite;	
 											next.Cost_Upgrade = next.Current_Cost + next.Current_Cost*0.15f;
@@ -2561,13 +2561,13 @@ public partial class Click : MonoBehaviour {
 							else if(Random_loto_need <= 90)	
 							{		
 								// The 20% tier gives a level of the best weapon owned.
-								foreach(GameObject B in Build_Massiv)
+								foreach(GameObject Building in Build_Massiv)
 								{
-									Build b = B.GetComponent<Build>();
+									Build b = Building.GetComponent<Build>();
 									
 									if(b.Number_Build == Game_Statistic.better_weapon)
 									{													
-										Build next = B.GetComponent<Build>();
+										Build next = Building.GetComponent<Build>();
 										
 										a.award.GetComponent<SpriteRenderer>().sprite = next.Image.GetComponent<SpriteRenderer>().sprite;										
 										next.Cost_Upgrade = next.Current_Cost + next.Current_Cost*0.15f;											
@@ -2612,9 +2612,9 @@ public partial class Click : MonoBehaviour {
 							}
 							else if(Random_loto_need > 90)	
 							{
-								foreach(GameObject B in Build_Massiv)
+								foreach(GameObject Building in Build_Massiv)
 								{
-									Build b = B.GetComponent<Build>();
+									Build b = Building.GetComponent<Build>();
 									
 									if(b.Number_Build == Game_Statistic.better_weapon)
 									{	
@@ -2624,7 +2624,7 @@ public partial class Click : MonoBehaviour {
 										// rule stated above.
 										if(b.Number_Build == 20)
 										{
-											Build next = B.GetComponent<Build>();
+											Build next = Building.GetComponent<Build>();
 											
 											a.award.GetComponent<SpriteRenderer>().sprite = next.Image.GetComponent<SpriteRenderer>().sprite;											
 											next.Cost_Upgrade = next.Current_Cost + next.Current_Cost*0.15f;												
@@ -3001,29 +3001,29 @@ public partial class Click : MonoBehaviour {
 						ObscuredPrefs.SetString("Upgrade_Growt", "1");	
 						ObscuredPrefs.SetString("Upgrade_Growt_Crystal", "1");	
 
-						foreach(GameObject Bulding in Build_Massiv)
+						foreach(GameObject Building in Build_Massiv)
 						{
-							ObscuredPrefs.SetFloat("Level_Build_" + Bulding.GetComponent<Build>().Number_Build, 0);
+							ObscuredPrefs.SetFloat("Level_Build_" + Building.GetComponent<Build>().Number_Build, 0);
 						}
 						
-						foreach(GameObject Upgrade_ in GameObject.FindGameObjectsWithTag("Upgrade"))
+						foreach(GameObject Upgrade in GameObject.FindGameObjectsWithTag("Upgrade"))
 						{
-							if(Upgrade_.GetComponent<Upgrade>())
+							if(Upgrade.GetComponent<Upgrade>())
 							{
-								ObscuredPrefs.SetInt("Level_Upgrade_" + Upgrade_.GetComponent<Upgrade>().Number_Upgrade, 0);
+								ObscuredPrefs.SetInt("Level_Upgrade_" + Upgrade.GetComponent<Upgrade>().Number_Upgrade, 0);
 							}
 						}
 
-						foreach(GameObject Research__ in GameObject.FindGameObjectsWithTag("ResearchList"))
+						foreach(GameObject Research in GameObject.FindGameObjectsWithTag("ResearchList"))
 						{
-							ObscuredPrefs.SetInt("" + Research__.name, 1);
+							ObscuredPrefs.SetInt("" + Research.name, 1);
 						}
 						
 						Check_Ach Check_Ach_Now = GetComponent<Check_Ach>();
 						
-						foreach(GameObject Ach_ in Check_Ach_Now.Achievements)
+						foreach(GameObject Achievement in Check_Ach_Now.Achievements)
 						{
-							ObscuredPrefs.SetInt("Achievement_" + Ach_.GetComponent<Achievements>().Number, 1);
+							ObscuredPrefs.SetInt("Achievement_" + Achievement.GetComponent<Achievements>().Number, 1);
 						}
 						
 						Application.LoadLevel(1);

@@ -392,21 +392,21 @@ public partial class Click : MonoBehaviour
         // a TextMesh and a Language component.
         if (Language_Control.Selected_Language == "Rus")
         {
-            foreach (GameObject i in Text)
+            foreach (GameObject txt in Text)
             {
-                if (i != null)
+                if (txt != null)
                 {
-                    i.GetComponent<TextMesh>().text = "" + i.GetComponent<Language>().Rus_;
+                    txt.GetComponent<TextMesh>().text = "" + txt.GetComponent<Language>().Rus_;
                 }
             }
         }
         else if (Language_Control.Selected_Language == "Eng")
         {
-            foreach (GameObject i in Text)
+            foreach (GameObject txt in Text)
             {
-                if (i != null)
+                if (txt != null)
                 {
-                    i.GetComponent<TextMesh>().text = "" + i.GetComponent<Language>().Eng_;
+                    txt.GetComponent<TextMesh>().text = "" + txt.GetComponent<Language>().Eng_;
                 }
             }
         }
