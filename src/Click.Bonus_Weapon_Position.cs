@@ -21,7 +21,7 @@ public partial class Click : MonoBehaviour
             // White means no tint, so the sprite shows in its own colours. This is set before the
             // level check. With an unknown lvl the tint still resets, but the position and scale
             // keep whatever an earlier reveal left.
-            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1);
+            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = Color.white;
             if (lvl == 1)
             {
 
@@ -60,7 +60,7 @@ public partial class Click : MonoBehaviour
 
         else if (number == 2)
         {
-            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1);
+            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = Color.white;
             if (lvl == 1)
             {
                 // Y 0.95 lifts this level higher on the ticket than levels 2 to 4 of the same
@@ -89,7 +89,7 @@ public partial class Click : MonoBehaviour
         }
         else if (number == 3)
         {
-            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1);
+            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = Color.white;
             if (lvl == 1)
             {
                 SelectedLoto.GetComponent<Award>().award.transform.localPosition = new Vector3(0.28f, 0.4f, 0);
@@ -116,7 +116,7 @@ public partial class Click : MonoBehaviour
         }
         else if (number == 4)
         {
-            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1);
+            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = Color.white;
             if (lvl == 1)
             {
                 SelectedLoto.GetComponent<Award>().award.transform.localPosition = new Vector3(-0.11f, 0.39f, 0);
@@ -143,7 +143,7 @@ public partial class Click : MonoBehaviour
         }
         else if (number == 5)
         {
-            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1);
+            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = Color.white;
             if (lvl == 1)
             {
                 // All four levels of this weapon keep y at 0.5. Only x and scale differ.
@@ -171,12 +171,12 @@ public partial class Click : MonoBehaviour
 
         else if (number == 6)
         {
-            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1);
+            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = Color.white;
             if (lvl == 1)
             {
                 // This repeats the white tint already set just above for this weapon. The outcome
                 // is the same either way.
-                SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1);
+                SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = Color.white;
                 SelectedLoto.GetComponent<Award>().award.transform.localPosition = new Vector3(-0.02f, 0.5f, 0);
                 SelectedLoto.GetComponent<Award>().award.transform.localScale = new Vector3(1.7f, 2, 0);
             }
@@ -198,7 +198,7 @@ public partial class Click : MonoBehaviour
         }
         else if (number == 7)
         {
-            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1);
+            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = Color.white;
             if (lvl == 1)
             {
                 SelectedLoto.GetComponent<Award>().award.transform.localPosition = new Vector3(0.15f, 0.53f, 0);
@@ -231,7 +231,7 @@ public partial class Click : MonoBehaviour
             // the previous prize's tint.
             if (lvl == 1)
             {
-                SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1);
+                SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = Color.white;
                 SelectedLoto.GetComponent<Award>().award.transform.localPosition = new Vector3(0.23f, 0.83f, 0);
                 SelectedLoto.GetComponent<Award>().award.transform.localScale = new Vector3(1.34f, 1.17f, 0);
             }
@@ -242,12 +242,12 @@ public partial class Click : MonoBehaviour
                 SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = new Color(0.69f, 0.79f, 1);
                 // Level 2 sits at the parent's origin, unlike the other levels, which are all
                 // raised above it.
-                SelectedLoto.GetComponent<Award>().award.transform.localPosition = new Vector3(0, 0, 0);
+                SelectedLoto.GetComponent<Award>().award.transform.localPosition = Vector3.zero;
                 SelectedLoto.GetComponent<Award>().award.transform.localScale = new Vector3(2.37f, 2.37f, 0);
             }
             else if (lvl == 3)
             {
-                SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1);
+                SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = Color.white;
                 SelectedLoto.GetComponent<Award>().award.transform.localPosition = new Vector3(0, 0.43f, 0);
                 SelectedLoto.GetComponent<Award>().award.transform.localScale = new Vector3(3.41f, 3.41f, 0);
             }
@@ -261,7 +261,7 @@ public partial class Click : MonoBehaviour
         }
         else if (number == 9)
         {
-            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1);
+            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = Color.white;
             // Separate if statements are used here instead of else if. Since lvl holds only one
             // value, at most one of them runs, so the outcome matches the other blocks.
             if (lvl == 1)
@@ -300,20 +300,20 @@ public partial class Click : MonoBehaviour
             }
             else if (lvl == 2)
             {
-                SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1);
+                SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = Color.white;
                 SelectedLoto.GetComponent<Award>().award.transform.localPosition = new Vector3(0, 0.6f, 0);
                 SelectedLoto.GetComponent<Award>().award.transform.localScale = new Vector3(2.5f, 2.5f, 0);
             }
             else if (lvl == 3)
             {
-                SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1);
+                SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = Color.white;
                 SelectedLoto.GetComponent<Award>().award.transform.localPosition = new Vector3(0, 0.6f, 0);
                 SelectedLoto.GetComponent<Award>().award.transform.localScale = new Vector3(2.7f, 2.7f, 0);
             }
             else if (lvl == 4)
             {
                 // Levels 3 and 4 of this weapon share every value.
-                SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1);
+                SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = Color.white;
                 SelectedLoto.GetComponent<Award>().award.transform.localPosition = new Vector3(0, 0.6f, 0);
                 SelectedLoto.GetComponent<Award>().award.transform.localScale = new Vector3(2.7f, 2.7f, 0);
             }
@@ -321,7 +321,7 @@ public partial class Click : MonoBehaviour
 
         else if (number == 11)
         {
-            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1);
+            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = Color.white;
             if (lvl == 1)
             {
                 // Every level of this weapon sits at (0, 0.6). Only the scale changes.
@@ -349,7 +349,7 @@ public partial class Click : MonoBehaviour
         }
         else if (number == 12)
         {
-            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1);
+            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = Color.white;
             if (lvl == 1)
             {
                 // Y 1.06 is one of the highest positions in the table, which places this level
@@ -375,7 +375,7 @@ public partial class Click : MonoBehaviour
         }
         else if (number == 13)
         {
-            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1);
+            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = Color.white;
             if (lvl == 1)
             {
                 // Levels 2 and 3 below share identical values. Level 4 only shrinks the scale to
@@ -401,7 +401,7 @@ public partial class Click : MonoBehaviour
         }
         else if (number == 14)
         {
-            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1);
+            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = Color.white;
             if (lvl == 1)
             {
                 // Every level of this weapon keeps the (0, 0.5) position. The scale falls with
@@ -427,7 +427,7 @@ public partial class Click : MonoBehaviour
         }
         else if (number == 15)
         {
-            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1);
+            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = Color.white;
             if (lvl == 1)
             {
                 // Levels 2 and 3 share every value. Level 1 sits higher at 0.75 and is slightly
@@ -455,7 +455,7 @@ public partial class Click : MonoBehaviour
         }
         else if (number == 16)
         {
-            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1);
+            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = Color.white;
             if (lvl == 1)
             {
                 // Levels 1 and 2 share a position but differ in scale, 2.3 and 3.16.
@@ -480,7 +480,7 @@ public partial class Click : MonoBehaviour
         }
         else if (number == 17)
         {
-            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1);
+            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = Color.white;
             if (lvl == 1)
             {
                 // Levels 1 and 2 share every value. Level 3 enlarges the sprite to 3.7 with no
@@ -506,7 +506,7 @@ public partial class Click : MonoBehaviour
         }
         else if (number == 18)
         {
-            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1);
+            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = Color.white;
             if (lvl == 1)
             {
                 // Levels 1 and 2 share the position (0.07, 0.37) and differ only in scale.
@@ -531,7 +531,7 @@ public partial class Click : MonoBehaviour
         }
         else if (number == 19)
         {
-            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1);
+            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = Color.white;
             if (lvl == 1)
             {
                 SelectedLoto.GetComponent<Award>().award.transform.localPosition = new Vector3(-0.13f, 0.95f, 0);
@@ -557,7 +557,7 @@ public partial class Click : MonoBehaviour
         }
         else if (number == 20)
         {
-            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1);
+            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = Color.white;
             if (lvl == 1)
             {
                 SelectedLoto.GetComponent<Award>().award.transform.localPosition = new Vector3(-0.01f, 0.53f, 0);
@@ -583,7 +583,7 @@ public partial class Click : MonoBehaviour
         }
         else if (number == 21)
         {
-            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1);
+            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = Color.white;
             if (lvl == 1)
             {
                 // The y values for levels 1 to 3 differ only in the third or fourth decimal,
@@ -609,7 +609,7 @@ public partial class Click : MonoBehaviour
         }
         else if (number == 22)
         {
-            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1);
+            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = Color.white;
             if (lvl == 1)
             {
                 SelectedLoto.GetComponent<Award>().award.transform.localPosition = new Vector3(0.11f, 0.52f, 0);
@@ -636,7 +636,7 @@ public partial class Click : MonoBehaviour
         }
         else if (number == 23)
         {
-            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1);
+            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = Color.white;
             if (lvl == 1)
             {
                 SelectedLoto.GetComponent<Award>().award.transform.localPosition = new Vector3(0.016f, 0.57f, 0);
@@ -664,7 +664,7 @@ public partial class Click : MonoBehaviour
         }
         else if (number == 24)
         {
-            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1);
+            SelectedLoto.GetComponent<Award>().award.GetComponent<SpriteRenderer>().color = Color.white;
             if (lvl == 1)
             {
                 // Every level of this weapon keeps x at 0.054 and changes only y and scale.

@@ -2279,7 +2279,7 @@ public partial class Click : MonoBehaviour {
 						}
 						else if(Random_loto == 2)
 						{
-							a.award.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f);
+							a.award.GetComponent<SpriteRenderer>().color = Color.white;
 							
 							if(Game_Statistic.Gold_Growt_Sec >= 1)
 							{
@@ -2307,7 +2307,7 @@ public partial class Click : MonoBehaviour {
 
 								a.Text_Award.GetComponent<TextMesh>().text = "+ " + Bonus_Loto_Award.ToString("N", nfi_0);	
 								
-								a.award.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f);
+								a.award.GetComponent<SpriteRenderer>().color = Color.white;
 								a.award.GetComponent<SpriteRenderer>().sprite = Money_sprite;
 								a.award.transform.localPosition = new Vector3(0f, 0.65f, 0f);
 								a.award.transform.localScale = new Vector3(5.5f, 5.5f, 0f);
@@ -2326,7 +2326,7 @@ public partial class Click : MonoBehaviour {
 						}
 						else if(Random_loto == 3)
 						{		
-							a.award.GetComponent<SpriteRenderer>().color = new Color(1f, 1f, 1f);
+							a.award.GetComponent<SpriteRenderer>().color = Color.white;
 							
 							// Crystal prizes need at least 3,000,000 gold/s. Below that the
 							// crystal slot gives money instead.

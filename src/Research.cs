@@ -496,7 +496,7 @@ public class Research : MonoBehaviour
         {
           Weapon.GetComponent<SpriteRenderer>().sprite = Icon_Weapon_2.GetComponent<SpriteRenderer>().sprite;
           // Sets the colour back to plain white, replacing the tint copied at level 1.
-          Weapon.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1);
+          Weapon.GetComponent<SpriteRenderer>().color = Color.white;
           Weapon.transform.localPosition = new Vector3(-0.03814979f, 0f, 0.008136031f);
           Weapon.transform.localScale = new Vector3(0.01241213f, 0.06571904f, 0f);
         }
