@@ -662,9 +662,9 @@ public class Game_Statistic : MonoBehaviour {		//статистика игрок
 					CL.Text_Time.GetComponent<TextMesh>().text = "" + need_loto_hour + ":" + need_loto_min + ":0" + need_loto_sec.ToString ("N",nfi_0);
 				}
 				if(need_loto_min <= 9) {
-					CL.Text_Time.GetComponent<TextMesh>().text = "" + need_loto_hour + ":" + "0" + need_loto_min + ":" + need_loto_sec.ToString ("N",nfi_0);
+					CL.Text_Time.GetComponent<TextMesh>().text = "" + need_loto_hour + ":0" + need_loto_min + ":" + need_loto_sec.ToString ("N",nfi_0);
 					if(need_loto_sec < 9.5f) {
-						CL.Text_Time.GetComponent<TextMesh>().text = "" + need_loto_hour + ":" + "0" + need_loto_min + ":" + "0" + need_loto_sec.ToString ("N",nfi_0);
+						CL.Text_Time.GetComponent<TextMesh>().text = "" + need_loto_hour + ":0" + need_loto_min + ":0" + need_loto_sec.ToString ("N",nfi_0);
 					}
 				}
 				

@@ -482,7 +482,7 @@ public class Research : MonoBehaviour
           Weapon.GetComponent<SpriteRenderer>().sprite = Icon_Weapon_2.GetComponent<SpriteRenderer>().sprite;
           // Weapon_8 copies the tint as well as the sprite at levels 2, 3 and 4, because the icons
           // may differ in colour.
-          Weapon.GetComponent<SpriteRenderer>().color = Icon_Weapon_2.GetComponent<SpriteRenderer>().color; ;
+          Weapon.GetComponent<SpriteRenderer>().color = Icon_Weapon_2.GetComponent<SpriteRenderer>().color;
           Weapon.transform.localPosition = new Vector3(-0.03867595f, 0f, 0.08072991f);
           Weapon.transform.localScale = new Vector3(0.01267867f, 0.06552196f, 0f);
         }
@@ -615,7 +615,7 @@ public class Research : MonoBehaviour
 
         if (Weapon != null && name == "Weapon_1")
         {
-          Weapon.GetComponent<SpriteRenderer>().sprite = Icon_Weapon_3.GetComponent<SpriteRenderer>().sprite; ;
+          Weapon.GetComponent<SpriteRenderer>().sprite = Icon_Weapon_3.GetComponent<SpriteRenderer>().sprite;
           Weapon.transform.localPosition = new Vector3(-0.03874319f, 0f, -0.01093721f);
           Weapon.transform.localScale = new Vector3(0.00928419f, 0.04560162f, 0f);
         }
@@ -793,7 +793,7 @@ public class Research : MonoBehaviour
 
         if (Weapon != null && name == "Weapon_1")
         {
-          Weapon.GetComponent<SpriteRenderer>().sprite = Icon_Weapon_4.GetComponent<SpriteRenderer>().sprite; ;
+          Weapon.GetComponent<SpriteRenderer>().sprite = Icon_Weapon_4.GetComponent<SpriteRenderer>().sprite;
           Weapon.transform.localPosition = new Vector3(-0.03916004f, 0f, -0.01356723f);
           Weapon.transform.localScale = new Vector3(0.007959254f, 0.04480299f, 0f);
         }
