@@ -62,7 +62,7 @@ public class PainiteTests
 		{
 			Assert.False(On("Buy_" + b[2] + "_Button"));
 			Assert.True(On(b[3]));
-			Assert.Equal("59", Player.Text(b[4]));	// the code's hour, not the 20 minutes
+			Assert.Equal("59", Player.Text(b[4]));	// a boost runs an hour, so 59 minutes are left
 		}
 		Assert.Equal("0.2", Player.Text("Text_Income"));
 
